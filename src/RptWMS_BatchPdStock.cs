@@ -4,8 +4,8 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
 using Torvoza.Fgs.Agent;
-using CalraVia.Define;
-using SolmeVo;
+using Regent.Report.Define;
+using RegentControls;
 
 namespace Torvoza.Wms
 {

@@ -14,7 +14,6 @@ using Torvoza.Eip.AccessRightManager;
 using Regent.GenericBusiness;
 using Torvoza.Core;
 using Torvoza.Eip.LanguageManager;
-using Torvoza.Eip.BusinessCommon;
 using Torvoza.Eip.BusinessControl;
 using RegentControls;
 using Torvoza.Fgs.Agent;

@@ -1,0 +1,72 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Regent.Report.Define;
+using Torvoza.Core;
+
+namespace Regent.Report.Component
+{
+    /// <summary>Picks rows of the Module's table (Warehouse, Goods or Customer).</summary>
+    public class PopupEditM2 : ButtonEdit
+    {
+        private static readonly Dictionary<string, string> ModuleTables = new Dictionary<string, string>
+        {
+            { "Warehouse", "SELECT Warehouse_No, Warehouse_Na FROM Warehouse ORDER BY Warehouse_No" },
+            { "Goods", "SELECT Goods_No, Goods_Name FROM Goods ORDER BY Goods_No" },
+            { "Customer", "SELECT Customer_ID, Customer_Na FROM Customer ORDER BY Customer_ID" },
+        };
+
+        private object resultValue;
+
+        public string Caption { get; set; }
+        public DataTable DataTable1 { get; set; }
+        public DataTable DataTable2 { get; set; }
+        public ReportHelper.DataValueType DataValueType { get; set; }
+        public string ExtWhere { get; set; }
+        public bool IsExcludeShutout { get; set; }
+        public bool IsUseEditRight { get; set; }
+        public bool IsUseRight { get; set; }
+        public string KeyName { get; set; }
+        public string Module { get; set; }
+        public bool ShowFilterPanel { get; set; }
+
+        /// <summary>The codes of the picked rows.</summary>
+        public string EditText { get { return Text; } set { Text = value; } }
+
+        /// <summary>The picked rows as a new DataTable, or null when none is picked.</summary>
+        public object ResultValue
+        {
+            get { return resultValue; }
+            set
+            {
+                resultValue = value;
+                var table = value as DataTable;
+                EditText = table == null ? "" : string.Join(",", table.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            }
+        }
+
+        /// <summary>Picks the rows of the Module's table with these codes.</summary>
+        public void Pick(IEnumerable<string> codes)
+        {
+            var picked = ModuleTable().Clone();
+            var set = new HashSet<string>(codes);
+            foreach (DataRow row in ModuleTable().Rows)
+                if (set.Contains(row[0].ToString()))
+                    picked.ImportRow(row);
+            ResultValue = picked.Rows.Count == 0 ? null : picked;
+        }
+
+        protected override void OnButtonClick(System.EventArgs e)
+        {
+            base.OnButtonClick(e);
+            var current = resultValue is DataTable table ? table.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToList() : new List<string>();
+            using (var dialog = new PickDialog(Caption, ModuleTable(), null, current, true))
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    Pick(dialog.Picked);
+        }
+
+        private DataTable ModuleTable() => DataAccess.Query(ModuleTables[Module]);
+    }
+}

@@ -1,0 +1,36 @@
+using System.Data;
+using Torvoza.Core;
+
+namespace Regent.Report.Generic
+{
+    public static class Util
+    {
+        /// <summary>The locale captions (Key, Value) saved for a module.</summary>
+        public static PropertyCollection GetLocaleStrings(string module)
+        {
+            var properties = new PropertyCollection();
+            foreach (DataRow row in DataAccess.Query("SELECT Key, Value FROM LocaleStrings WHERE Module = @p0", module).Rows)
+                properties[row["Key"].ToString()] = row["Value"].ToString();
+            return properties;
+        }
+
+        public static string GetItem(PropertyCollection properties, string key, string defaultValue) =>
+            properties.ContainsKey(key) ? (string)properties[key] : defaultValue;
+    }
+
+    public static class ReportBusiness
+    {
+        /// <summary>
+        /// The module's export items: Tables[0] the available output columns, Tables[1] those the
+        /// operator saved.
+        /// </summary>
+        public static DataSet GetExportItemDataSet(string module, bool withHidden, bool withSaved)
+        {
+            var ds = new DataSet(module);
+            ds.Tables.Add(Torvoza.Wms.ConditionGeneric.CreateOutItemTable());
+            if (withSaved)
+                ds.Tables.Add(Torvoza.Fgs.Agent.Report.GetSavedOutItem(Define.ReportHelper.Operator, module));
+            return ds;
+        }
+    }
+}

@@ -1,0 +1,22 @@
+-- The warehouse report database (SQLite). Tables and columns are named as the report forms'
+-- field expressions name them. The program creates these tables in a database that has none.
+
+CREATE TABLE Warehouse (Warehouse_No TEXT PRIMARY KEY, Warehouse_Na TEXT, Address TEXT, Linkman TEXT, Tel TEXT);
+CREATE TABLE SizeClass (SizeClass TEXT, FieldName TEXT, Size TEXT, PRIMARY KEY (SizeClass, FieldName));  -- FieldName S1..Sn
+CREATE TABLE Goods (Goods_No TEXT PRIMARY KEY, Goods_Name TEXT, Brand TEXT, Kind TEXT, SizeClass TEXT, UnitPrice REAL);
+CREATE TABLE Color (ColorID TEXT PRIMARY KEY, Color TEXT);
+CREATE TABLE GoodsStorageAreas (Warehouse_No TEXT, StorageAreasNo TEXT, StorageAreasName TEXT, StorageAreasType TEXT,
+    PRIMARY KEY (Warehouse_No, StorageAreasNo));
+CREATE TABLE Shelf (ShelfID TEXT PRIMARY KEY, ShelfNo TEXT, Manual_ID TEXT, ShelfName TEXT, Warehouse_No TEXT, StorageAreasNo TEXT);
+CREATE TABLE Customer (Customer_ID TEXT PRIMARY KEY, Customer_Na TEXT);
+CREATE TABLE Supply (Supply_ID TEXT PRIMARY KEY, Supply_Na TEXT);
+CREATE TABLE Users (UserID TEXT PRIMARY KEY, UserName TEXT);
+
+-- The rights an operator holds ("AllowToExcel", "BrowseDpPrice", ...).
+CREATE TABLE UserRights (UserID TEXT, RightName TEXT, PRIMARY KEY (UserID, RightName));
+-- The output columns an operator chose for a report module, in order (Caption = the column's ID).
+CREATE TABLE SavedOutItem (UserID TEXT, Module TEXT, Seq INTEGER, Caption TEXT);
+-- Locale captions by module and key (a form's "Title"; "ConditionGeneric.Label" etc. by module name).
+CREATE TABLE LocaleStrings (Module TEXT, Key TEXT, Value TEXT, PRIMARY KEY (Module, Key));
+-- System options: ReportFromDate (yyyy-MM-dd), the earliest date a report starts from.
+CREATE TABLE SystemOptions (OptionName TEXT PRIMARY KEY, OptionValue TEXT);
