@@ -6,6 +6,10 @@ using System.Windows.Forms;
 using Regent.Report.Define;
 using RegentControls;
 using Torvoza.Core;
+using Xunit;
+
+// The forms share one database connection string and one WinForms thread.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Torvoza.Wms.Tests
 {
