@@ -20,3 +20,14 @@ CREATE TABLE SavedOutItem (UserID TEXT, Module TEXT, Seq INTEGER, Caption TEXT);
 CREATE TABLE LocaleStrings (Module TEXT, Key TEXT, Value TEXT, PRIMARY KEY (Module, Key));
 -- System options: ReportFromDate (yyyy-MM-dd), the earliest date a report starts from.
 CREATE TABLE SystemOptions (OptionName TEXT PRIMARY KEY, OptionValue TEXT);
+
+-- Loose pieces on shelves.
+CREATE TABLE ShelfStock (ShelfID TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT, Size TEXT, Quantity INTEGER);
+-- Boxes and their goods lines. BoxStatus: "3" a box not yet shelved, "11" a box in stock on a
+-- shelf, "12" a box on a shelf committed to a shelf-down advice (to be taken down and shipped).
+CREATE TABLE Boxes (BoxNo TEXT PRIMARY KEY, BoxStatus TEXT, ShelfID TEXT, Warehouse_No TEXT);
+CREATE TABLE BoxGoods (BoxNo TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT, Size TEXT, Quantity INTEGER);
+-- Shelf-down advices (下架建议) and their lines: Quantity advised, DoneQuantity taken down so far.
+CREATE TABLE ShelfDownAdvice (ShelfDownAdviceID TEXT PRIMARY KEY, Manual_ID TEXT, Warehouse_No TEXT, ShelfDownAdviceDate TEXT);
+CREATE TABLE ShelfDownAdviceGoods (ShelfDownAdviceID TEXT, ShelfID TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT, Size TEXT,
+    Quantity INTEGER, DoneQuantity INTEGER DEFAULT 0);

@@ -40,11 +40,15 @@ namespace RegentControls
             set
             {
                 base.DataSource = value;
-                foreach (var column in GridView.Columns.Where(c => AlwaysHidenColumns.Contains(c.FieldName)))
-                    column.Visible = false;
-                BuildBands();
                 CaptionSizes();
             }
+        }
+
+        protected override void OnColumnsPopulated()
+        {
+            foreach (var column in GridView.Columns.Where(c => AlwaysHidenColumns.Contains(c.FieldName)))
+                column.Visible = false;
+            BuildBands();
         }
 
         /// <summary>Writes the header lines, then the visible columns and rows, tab-separated.</summary>

@@ -42,9 +42,15 @@ namespace DevExpress.XtraGrid
             set
             {
                 dataSource = value;
-                Grid.DataSource = value;
                 MainView.PopulateColumns(value as DataTable);
+                OnColumnsPopulated();
+                Grid.DataSource = value;
             }
+        }
+
+        /// <summary>Called when the view's columns are made for a new DataSource, before its rows bind.</summary>
+        protected virtual void OnColumnsPopulated()
+        {
         }
     }
 }

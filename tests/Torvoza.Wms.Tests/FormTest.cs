@@ -76,6 +76,40 @@ namespace Torvoza.Wms.Tests
 
         protected string Message { get; private set; }
 
+        /// <summary>
+        /// Focuses the grid cell of the first row whose column "keyField" holds "key" and the
+        /// column "field", double-clicks it and returns the rows of the DetailForm it opens
+        /// (which is closed), or null when none opens.
+        /// </summary>
+        protected static DataTable DoubleClick(Form form, string keyField, string key, string field)
+        {
+            var grid = Panel(form).GridControl;
+            var view = grid.GridView;
+            int row = Enumerable.Range(0, grid.DataSource.Rows.Count).First(i => view.GetRowCellValue(i, keyField).ToString() == key);
+            view.FocusedColumn = view.Columns[field];
+            view.FocusedRowHandle = row;
+            DataTable detail = null;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var open = Application.OpenForms.OfType<DetailForm>().FirstOrDefault();
+                    if (open == null)
+                        return;
+                    detail = open.dgDetail.DataSource;
+                    open.Close();
+                };
+                timer.Start();
+                var dataGrid = grid.Controls.OfType<DataGridView>().Single();
+                typeof(DataGridView).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(dataGrid, new object[] { EventArgs.Empty });
+                Application.DoEvents();
+            }
+            return detail;
+        }
+
+        protected static DataRow[] Rows(DataTable table, string filter) => table.Select(filter);
+
         private void CloseMessageBox()
         {
             var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");

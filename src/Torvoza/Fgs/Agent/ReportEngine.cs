@@ -34,6 +34,9 @@ namespace Torvoza.Fgs.Agent
         /// <summary>Sizes go across whatever SizeVertical says.</summary>
         public bool AlwaysAcross;
 
+        /// <summary>The result carries the SizeClass table even without sizes across.</summary>
+        public bool WithSizeClass;
+
         /// <summary>Extra WHERE condition that always applies (no values).</summary>
         public string Where;
 
@@ -117,16 +120,13 @@ namespace Torvoza.Fgs.Agent
                 from += string.Format(" LEFT JOIN SizeClass sc ON sc.SizeClass = {0} AND sc.Size = {1}", module.SizeClass, module.Size);
             string sql = "SELECT " + string.Join(", ", select) + " FROM " + from
                 + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "")
-                + (groupBy.Count > 0 && groupBy.Count < select.Count ? " GROUP BY " + string.Join(", ", groupBy) : "")
-                + (groupBy.Count == select.Count ? "" : "");
-            if (groupBy.Count == select.Count)
-                sql = "SELECT DISTINCT" + sql.Substring("SELECT".Length);
+                + (groupBy.Count > 0 ? " GROUP BY " + string.Join(", ", groupBy) : "");
 
             var result = new DataSet("Result");
             var data = DataAccess.Query(sql, values.ToArray());
             data.TableName = "ReportData";
             result.Tables.Add(data);
-            if (sizes && across && module.SizeClass != null)
+            if (module.WithSizeClass || sizes && across && module.SizeClass != null)
                 result.Tables.Add(SizeClassTable());
             return result;
         }

@@ -1,18 +1,111 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using Torvoza.Core;
 
 namespace Torvoza.Fgs.Agent
 {
     /// <summary>The report modules by name, each a small definition for ReportEngine.</summary>
     public static class ReportModules
     {
+        private const string GoodsLines = "LEFT JOIN Goods g ON g.Goods_No = a.Goods_No LEFT JOIN Color clr ON clr.ColorID = a.ColorID";
+
         private static readonly Dictionary<string, Func<ReportModule>> Modules = new Dictionary<string, Func<ReportModule>>
         {
+            { "RptWMS_ShelfStock", () => new ReportModule
+                {
+                    From = "ShelfStock a JOIN Shelf s ON s.ShelfID = a.ShelfID " +
+                        "LEFT JOIN GoodsStorageAreas gsa ON gsa.Warehouse_No = s.Warehouse_No AND gsa.StorageAreasNo = s.StorageAreasNo " +
+                        "LEFT JOIN Warehouse wt ON wt.Warehouse_No = s.Warehouse_No " + GoodsLines,
+                }
+                .Filter("WarehouseFilter", "s.Warehouse_No IN ({0})").Filter("GoodsFilter", "a.Goods_No IN ({0})")
+                .Filter("ShelfID", "a.ShelfID = {0}").Filter("ShelfNo", "s.ShelfNo = {0}") },
+
+            // Shelf pieces by goods and colour with sizes across, and the boxes of that goods and
+            // colour: 箱库存 the boxes in stock on a shelf (status 11), 未上架 those not yet shelved (3).
+            { "RptShelfStockReport", () => new ReportModule
+                {
+                    From = "(SELECT s.Warehouse_No, st.Goods_No, st.ColorID, st.Size, st.Quantity, NULL AS BoxNo, NULL AS BoxStatus " +
+                        "FROM ShelfStock st JOIN Shelf s ON s.ShelfID = st.ShelfID " +
+                        "UNION ALL SELECT bx.Warehouse_No, bg.Goods_No, bg.ColorID, NULL, 0, bx.BoxNo, bx.BoxStatus " +
+                        "FROM Boxes bx JOIN BoxGoods bg ON bg.BoxNo = bx.BoxNo) a " + GoodsLines,
+                    SizeClass = "g.SizeClass", Size = "a.Size", Quantity = "a.Quantity", AlwaysAcross = true,
+                }
+                .Column("货号", "a.Goods_No").Column("颜色编号", "a.ColorID")
+                .Measure("箱库存", "COUNT(DISTINCT CASE WHEN a.BoxStatus = '11' THEN a.BoxNo END)")
+                .Measure("未上架", "COUNT(DISTINCT CASE WHEN a.BoxStatus = '3' THEN a.BoxNo END)")
+                .Filter("WarehouseFilter", "a.Warehouse_No IN ({0})").Filter("GoodsFilter", "a.Goods_No IN ({0})") },
+
+            { "RptWMS_ShelfIntegrateStock", () => new ReportModule
+                {
+                    From = "(" + StockLines + ") a LEFT JOIN Goods g ON g.Goods_No = a.Goods_No LEFT JOIN Warehouse w ON w.Warehouse_No = a.Warehouse_No",
+                    WithSizeClass = true,
+                }
+                .Column("仓库编号", "a.Warehouse_No").Column("货号", "a.Goods_No").Column("颜色编号", "a.ColorID")
+                .Column("内长", "a.Long").Column("尺码", "a.Size")
+                // 总库存: loose pieces on shelves and every box in the warehouse (not shelved 3, on a shelf 11 or 12).
+                .Measure("总库存$箱", "COUNT(DISTINCT CASE WHEN a.BoxStatus IN ('3', '11', '12') THEN a.BoxNo END)")
+                .Measure("总库存$件", "SUM(CASE WHEN a.Kind = 'S' OR a.BoxStatus IN ('3', '11', '12') THEN a.Quantity ELSE 0 END)")
+                // 货架库存: loose pieces on shelves and the boxes on shelves (11, 12).
+                .Measure("货架库存$箱", "COUNT(DISTINCT CASE WHEN a.BoxStatus IN ('11', '12') THEN a.BoxNo END)")
+                .Measure("货架库存$件", "SUM(CASE WHEN a.Kind = 'S' OR a.BoxStatus IN ('11', '12') THEN a.Quantity ELSE 0 END)")
+                // 自由库存: shelf stock less what open shelf-down advices still take; boxes not committed (11).
+                .Measure("自由库存$箱", "COUNT(DISTINCT CASE WHEN a.BoxStatus = '11' THEN a.BoxNo END)")
+                .Measure("自由库存$件", "SUM(CASE WHEN a.Kind = 'S' OR a.BoxStatus IN ('11', '12') THEN a.Quantity WHEN a.Kind = 'D' THEN -a.Quantity ELSE 0 END)")
+                // 下架待发: what open shelf-down advices still take; the boxes committed to them (12).
+                .Measure("下架待发$箱", "COUNT(DISTINCT CASE WHEN a.BoxStatus = '12' THEN a.BoxNo END)")
+                .Measure("下架待发$件", "SUM(CASE WHEN a.Kind = 'D' THEN a.Quantity ELSE 0 END)")
+                .Filter("WarehouseFilter", "a.Warehouse_No IN ({0})").Filter("GoodsFilter", "a.Goods_No IN ({0})") },
+
+            // Stock, occupied (what open shelf-down advices still take from the shelf) and usable
+            // (stock less occupied) by warehouse, goods, colour, length, size and shelf.
+            { "RptWMS_ShelfUsableStock", () => new ReportModule
+                {
+                    From = "(SELECT s.Warehouse_No, st.ShelfID, st.Goods_No, st.ColorID, st.Long, st.Size, st.Quantity AS Stock, 0 AS Occupied " +
+                        "FROM ShelfStock st JOIN Shelf s ON s.ShelfID = st.ShelfID UNION ALL " +
+                        "SELECT d.Warehouse_No, dg.ShelfID, dg.Goods_No, dg.ColorID, dg.Long, dg.Size, 0, dg.Quantity - dg.DoneQuantity " +
+                        "FROM ShelfDownAdvice d JOIN ShelfDownAdviceGoods dg ON dg.ShelfDownAdviceID = d.ShelfDownAdviceID " +
+                        "WHERE dg.Quantity > dg.DoneQuantity) a JOIN Shelf s ON s.ShelfID = a.ShelfID LEFT JOIN Goods Goods ON Goods.Goods_No = a.Goods_No",
+                }
+                .Column("仓库编号", "a.Warehouse_No").Column("货号", "a.Goods_No").Column("颜色", "a.ColorID")
+                .Column("内长", "a.Long").Column("尺码", "a.Size").Column("货架号", "a.ShelfID")
+                .Measure("库存数", "SUM(a.Stock)").Measure("占用数", "SUM(a.Occupied)").Measure("可用数", "SUM(a.Stock - a.Occupied)")
+                .Filter("Warehouse_No", "a.Warehouse_No = {0}").Filter("GoodsFilter", "a.Goods_No IN ({0})")
+                .Filter("GoodsStorageAreasFilter", "s.StorageAreasNo IN ({0})").Filter("ShelfFilter", "a.ShelfID IN ({0})") },
+        };
+
+        /// <summary>
+        /// Every stock line of a warehouse: Kind 'S' loose pieces on a shelf, 'B' a box line,
+        /// 'D' what an open shelf-down advice line still has to take.
+        /// </summary>
+        private const string StockLines =
+            "SELECT s.Warehouse_No, st.Goods_No, st.ColorID, st.Long, st.Size, 'S' AS Kind, NULL AS BoxNo, NULL AS BoxStatus, st.Quantity " +
+            "FROM ShelfStock st JOIN Shelf s ON s.ShelfID = st.ShelfID UNION ALL " +
+            "SELECT bx.Warehouse_No, bg.Goods_No, bg.ColorID, bg.Long, bg.Size, 'B', bx.BoxNo, bx.BoxStatus, bg.Quantity " +
+            "FROM Boxes bx JOIN BoxGoods bg ON bg.BoxNo = bx.BoxNo UNION ALL " +
+            "SELECT d.Warehouse_No, dg.Goods_No, dg.ColorID, dg.Long, dg.Size, 'D', NULL, NULL, dg.Quantity - dg.DoneQuantity " +
+            "FROM ShelfDownAdvice d JOIN ShelfDownAdviceGoods dg ON dg.ShelfDownAdviceID = d.ShelfDownAdviceID WHERE dg.Quantity > dg.DoneQuantity";
+
+        /// <summary>The box statuses each ShelfIntegrateStock box column counts.</summary>
+        private static readonly Dictionary<string, string[]> BoxStatuses = new Dictionary<string, string[]>
+        {
+            { "GetBoxStockDetail", new[] { "3", "11", "12" } },
+            { "GetShelfStockBoxDetail", new[] { "11", "12" } },
+            { "GetFreeBoxStockDetail", new[] { "11" } },
+            { "GetShelfDownCommittedBoxDetail", new[] { "12" } },
         };
 
         private static readonly Dictionary<string, Func<string[], DataTable>> Details = new Dictionary<string, Func<string[], DataTable>>
         {
+            // (function, warehouse, goods, colour, length, size slot): the boxes the cell counts.
+            { "RptWMS_ShelfIntegrateStock", a => Torvoza.Wms.Agent.WMS_Boxes.Find(BoxStatuses[a[0]], a[1], a[2], a[3], a[4], a[5]) },
+            // (warehouse, goods, colour, length, size, shelf): the open shelf-down advice lines that occupy the stock.
+            { "RptWMS_ShelfUsableStock", a => DataAccess.Query(
+                "SELECT d.ShelfDownAdviceID AS 下架建议单号, d.Manual_ID AS 手工单号, d.ShelfDownAdviceDate AS 日期, dg.ShelfID AS 货架号, " +
+                "dg.Goods_No AS 货号, dg.ColorID AS 颜色, dg.Long AS 内长, dg.Size AS 尺码, dg.Quantity AS 建议数, dg.DoneQuantity AS 完成数, " +
+                "dg.Quantity - dg.DoneQuantity AS 占用数 FROM ShelfDownAdvice d JOIN ShelfDownAdviceGoods dg ON dg.ShelfDownAdviceID = d.ShelfDownAdviceID " +
+                "WHERE dg.Quantity > dg.DoneQuantity AND d.Warehouse_No = @p0 AND dg.Goods_No = @p1 AND dg.ColorID = @p2 " +
+                "AND IFNULL(dg.Long, '') = @p3 AND dg.Size = @p4 AND dg.ShelfID = @p5 ORDER BY d.ShelfDownAdviceID", a[0], a[1], a[2], a[3], a[4], a[5]) },
         };
 
         public static ReportModule Get(string name)
