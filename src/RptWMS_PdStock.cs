@@ -110,8 +110,8 @@ namespace Torvoza.Wms
             ConditionGeneric.OutItemAdd(table, "货架编号", "a.ShelfID", true, true);
             ConditionGeneric.OutItemAdd(table, "货架名称", "a.ShelfName", true, true);
             ConditionGeneric.OutItemAdd(table, "盘次", "a.PdTimes", true, true); 
-            ConditionGeneric.OutItemAdd(table, "货品", "g.Goods_Name", true, true);
-            ConditionGeneric.OutItemAdd(table, "货品名称", "a.Goods_No", true, true);
+            ConditionGeneric.OutItemAdd(table, "货品", "a.Goods_No", true, true);
+            ConditionGeneric.OutItemAdd(table, "货品名称", "g.Goods_Name", true, true);
             ConditionGeneric.OutItemAdd(table, "颜色编号", "a.ColorID", true, true);
             ConditionGeneric.OutItemAdd(table, "颜色说明", "vgc.Color", true, true);
             ConditionGeneric.OutItemAdd(table, "内长", "a.Long", true, true);  

@@ -31,3 +31,25 @@ CREATE TABLE BoxGoods (BoxNo TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT, Size 
 CREATE TABLE ShelfDownAdvice (ShelfDownAdviceID TEXT PRIMARY KEY, Manual_ID TEXT, Warehouse_No TEXT, ShelfDownAdviceDate TEXT);
 CREATE TABLE ShelfDownAdviceGoods (ShelfDownAdviceID TEXT, ShelfID TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT, Size TEXT,
     Quantity INTEGER, DoneQuantity INTEGER DEFAULT 0);
+
+-- Batch bills: a header (Posted 1 approved, 0 not) and its goods lines on a shelf. Only approved
+-- bills move stock (the shelf account card counts those).
+CREATE TABLE BatchShelfUp (BatchShelfUpID TEXT PRIMARY KEY, Manual_ID TEXT, Warehouse_No TEXT, BatchShelfUpDate TEXT,
+    Input_Date TEXT, Operator TEXT, PostedDate TEXT, Postuser TEXT, Remark TEXT, Posted INTEGER DEFAULT 0);
+CREATE TABLE BatchShelfUpGoods (BatchShelfUpID TEXT, ShelfID TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT, Size TEXT, Quantity INTEGER);
+CREATE TABLE BatchShelfDown (BatchShelfDownID TEXT PRIMARY KEY, Manual_ID TEXT, Warehouse_No TEXT, BatchShelfDownDate TEXT,
+    Input_Date TEXT, Operator TEXT, PostedDate TEXT, Postuser TEXT, Remark TEXT, Posted INTEGER DEFAULT 0);
+CREATE TABLE BatchShelfDownGoods (BatchShelfDownID TEXT, ShelfID TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT, Size TEXT, Quantity INTEGER);
+-- A batch stock-take line holds the quantity counted on the shelf.
+CREATE TABLE BatchPdStock (BatchPdStockID TEXT PRIMARY KEY, Manual_ID TEXT, Warehouse_No TEXT, BatchPdStockDate TEXT,
+    Input_Date TEXT, Operator TEXT, PostedDate TEXT, Postuser TEXT, Remark TEXT, Posted INTEGER DEFAULT 0);
+CREATE TABLE BatchPdStockGoods (BatchPdStockID TEXT, ShelfID TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT, Size TEXT, Quantity INTEGER);
+-- A goods move line moves Quantity from the old shelf to the new one.
+CREATE TABLE BatchGoodsMove (BatchGoodsMoveID TEXT PRIMARY KEY, Manual_ID TEXT, Warehouse_No TEXT, BatchGoodsMoveDate TEXT,
+    Input_Date TEXT, Operator TEXT, PostedDate TEXT, Postuser TEXT, Remark TEXT, Posted INTEGER DEFAULT 0);
+CREATE TABLE BatchGoodsMoveGoods (BatchGoodsMoveID TEXT, OldShelfID TEXT, NewShelfID TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT,
+    Size TEXT, Quantity INTEGER);
+-- The shelf stock count (货架盘点): one row a counted goods line of a count; Posted 1 approved.
+CREATE TABLE PdStock (PdStockID TEXT, PdStock_Date TEXT, Warehouse_No TEXT, Manual_ID TEXT, StorageAreasNo TEXT,
+    StorageAreasName TEXT, ShelfID TEXT, ShelfName TEXT, PdTimes INTEGER, Goods_No TEXT, ColorID TEXT, Long TEXT, Size TEXT,
+    Quantity INTEGER, Operator TEXT, PostUser TEXT, Posted INTEGER DEFAULT 0);

@@ -63,15 +63,21 @@ namespace Torvoza.Wms.Tests
         /// <summary>Presses Query and returns the grid's rows; a message box it opens is closed and its text kept in Message.</summary>
         protected DataTable Query(Form form)
         {
+            Run(() => Button(form, "queryButton").PerformClick());
+            return Panel(form).GridControl.DataSource;
+        }
+
+        /// <summary>Runs the action; a message box it opens is closed and its text kept in Message.</summary>
+        protected void Run(Action action)
+        {
             Message = null;
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) => CloseMessageBox();
                 timer.Start();
-                Button(form, "queryButton").PerformClick();
+                action();
                 Application.DoEvents();
             }
-            return Panel(form).GridControl.DataSource;
         }
 
         protected string Message { get; private set; }

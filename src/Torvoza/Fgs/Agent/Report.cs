@@ -24,7 +24,7 @@ namespace Torvoza.Fgs.Agent
 
         /// <summary>Runs the module's report on the conditions a form sends; see ReportEngine.</summary>
         public static DataSet GetRptData(string module, DataSet conditions, string operatorId) =>
-            ReportEngine.Run(ReportModules.Get(module), conditions);
+            module == "RptWMS_ShelfAccounts" ? ShelfAccounts.Run(conditions) : ReportEngine.Run(ReportModules.Get(module), conditions);
 
         /// <summary>The detail rows behind a cell of a module's report (six string arguments).</summary>
         public static DataTable GetRptDetailData(string module, string arg1, string arg2, string arg3, string arg4, string arg5, string arg6) =>

@@ -167,8 +167,8 @@ namespace Torvoza.Fgs.Agent
             if (string.IsNullOrEmpty(value))
                 return null;
             var made = make(value);
-            if (made == null)
-                return null;
+            if (made == null || !made.Contains("{0}"))
+                return made;
             values.Add(value);
             return string.Format(made, "@p" + (values.Count - 1));
         }

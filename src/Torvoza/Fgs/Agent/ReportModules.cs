@@ -72,7 +72,55 @@ namespace Torvoza.Fgs.Agent
                 .Measure("库存数", "SUM(a.Stock)").Measure("占用数", "SUM(a.Occupied)").Measure("可用数", "SUM(a.Stock - a.Occupied)")
                 .Filter("Warehouse_No", "a.Warehouse_No = {0}").Filter("GoodsFilter", "a.Goods_No IN ({0})")
                 .Filter("GoodsStorageAreasFilter", "s.StorageAreasNo IN ({0})").Filter("ShelfFilter", "a.ShelfID IN ({0})") },
+
+            { "RptWMS_BatchShelfUp", () => Bill("BatchShelfUp", ShelfOf("s", "gsa", "b.ShelfID")) },
+            { "RptWMS_BatchShelfDown", () => Bill("BatchShelfDown", ShelfOf("s", "gsa", "b.ShelfID")) },
+            { "RptWMS_BatchPdStock", () => Bill("BatchPdStock", ShelfOf("s", "gsa", "b.ShelfID")) },
+            { "RptWMS_BatchGoodsMove", () => Bill("BatchGoodsMove", ShelfOf("os", "ogsa", "b.OldShelfID") + " " + ShelfOf("ns", "ngsa", "b.NewShelfID")) },
+
+            { "RptWMS_PdStock", () => new ReportModule
+                {
+                    From = "PdStock a LEFT JOIN Warehouse w ON w.Warehouse_No = a.Warehouse_No LEFT JOIN Goods g ON g.Goods_No = a.Goods_No " +
+                        "LEFT JOIN Color vgc ON vgc.ColorID = a.ColorID",
+                    SizeClass = "g.SizeClass", Size = "a.Size", Quantity = "a.Quantity",
+                }
+                .Filter("WarehouseFilter", "a.Warehouse_No IN ({0})").Filter("GoodsFilter", "a.Goods_No IN ({0})")
+                .Filter("ShelfFilter", "a.ShelfID IN ({0})").Filter("BeginDate", "date(a.PdStock_Date) >= {0}")
+                .Filter("EndDate", "date(a.PdStock_Date) <= {0}").Filter("PdStockID", "a.PdStockID = {0}")
+                .Filter("Status", v => Approved("a.Posted", v)) },
         };
+
+        /// <summary>A batch bill report: header a, lines b, their goods, colour, warehouse, maker ro and approver rp.</summary>
+        private static ReportModule Bill(string bill, string shelfJoins) => new ReportModule
+            {
+                From = bill + " a JOIN " + bill + "Goods b ON b." + bill + "ID = a." + bill + "ID " +
+                    "LEFT JOIN Warehouse wt ON wt.Warehouse_No = a.Warehouse_No LEFT JOIN Goods g ON g.Goods_No = b.Goods_No " +
+                    "LEFT JOIN Color clr ON clr.ColorID = b.ColorID LEFT JOIN Users ro ON ro.UserID = a.Operator " +
+                    "LEFT JOIN Users rp ON rp.UserID = a.Postuser " + shelfJoins,
+            }
+            .Filter("WarehouseFilter", "a.Warehouse_No IN ({0})").Filter("GoodsFilter", "b.Goods_No IN ({0})")
+            .Filter("DateBegin", "date(a." + bill + "Date) >= {0}").Filter("DateEnd", "date(a." + bill + "Date) <= {0}")
+            .Filter("PostedDateBegin", "date(a.PostedDate) >= {0}").Filter("PostedDateEnd", "date(a.PostedDate) <= {0}")
+            .Filter("InputDateBegin", "date(a.Input_Date) >= {0}").Filter("InputDateEnd", "date(a.Input_Date) <= {0}")
+            .Filter("BillID", "a." + bill + "ID = {0}").Filter("Operator", "a.Operator = {0}").Filter("Posted", "a.Posted = {0}");
+
+        /// <summary>Joins the shelf of the lines' column under the shelf and storage area aliases.</summary>
+        private static string ShelfOf(string shelf, string area, string column) =>
+            string.Format("LEFT JOIN Shelf {0} ON {0}.ShelfID = {2} LEFT JOIN GoodsStorageAreas {1} ON {1}.Warehouse_No = {0}.Warehouse_No " +
+                "AND {1}.StorageAreasNo = {0}.StorageAreasNo", shelf, area, column);
+
+        /// <summary>The condition of a three-way Status (BoolState 0 all, 1 true, 2 false); any other value restricts nothing.</summary>
+        public static string Approved(string column, string state)
+        {
+            int value;
+            int.TryParse(state, out value);
+            switch ((Torvoza.Wms.BoolState)value)
+            {
+                case Torvoza.Wms.BoolState.TrueValue: return column + " = 1";
+                case Torvoza.Wms.BoolState.FalseValue: return column + " = 0";
+                default: return null;
+            }
+        }
 
         /// <summary>
         /// Every stock line of a warehouse: Kind 'S' loose pieces on a shelf, 'B' a box line,
