@@ -25,7 +25,8 @@ CREATE TABLE SystemOptions (OptionName TEXT PRIMARY KEY, OptionValue TEXT);
 CREATE TABLE ShelfStock (ShelfID TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT, Size TEXT, Quantity INTEGER);
 -- Boxes and their goods lines. BoxStatus: "3" a box not yet shelved, "11" a box in stock on a
 -- shelf, "12" a box on a shelf committed to a shelf-down advice (to be taken down and shipped).
-CREATE TABLE Boxes (BoxNo TEXT PRIMARY KEY, BoxStatus TEXT, ShelfID TEXT, Warehouse_No TEXT);
+-- DeliveryAdviceID: the delivery advice the box was packed for.
+CREATE TABLE Boxes (BoxNo TEXT PRIMARY KEY, BoxStatus TEXT, ShelfID TEXT, Warehouse_No TEXT, DeliveryAdviceID TEXT);
 CREATE TABLE BoxGoods (BoxNo TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT, Size TEXT, Quantity INTEGER);
 -- Shelf-down advices (下架建议) and their lines: Quantity advised, DoneQuantity taken down so far.
 CREATE TABLE ShelfDownAdvice (ShelfDownAdviceID TEXT PRIMARY KEY, Manual_ID TEXT, Warehouse_No TEXT, ShelfDownAdviceDate TEXT);
@@ -53,3 +54,20 @@ CREATE TABLE BatchGoodsMoveGoods (BatchGoodsMoveID TEXT, OldShelfID TEXT, NewShe
 CREATE TABLE PdStock (PdStockID TEXT, PdStock_Date TEXT, Warehouse_No TEXT, Manual_ID TEXT, StorageAreasNo TEXT,
     StorageAreasName TEXT, ShelfID TEXT, ShelfName TEXT, PdTimes INTEGER, Goods_No TEXT, ColorID TEXT, Long TEXT, Size TEXT,
     Quantity INTEGER, Operator TEXT, PostUser TEXT, Posted INTEGER DEFAULT 0);
+
+-- Shelf-up advices (上架建议) and their lines, as the shelf-down ones.
+CREATE TABLE ShelfUpAdvice (ShelfUpAdviceID TEXT PRIMARY KEY, Manual_ID TEXT, Warehouse_No TEXT, ShelfUpAdviceDate TEXT);
+CREATE TABLE ShelfUpAdviceGoods (ShelfUpAdviceID TEXT, ShelfID TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT, Size TEXT,
+    Quantity INTEGER, DoneQuantity INTEGER DEFAULT 0);
+
+-- Delivery advices (发货计划): BillType 配货单, 调出通知单 or 采购退货通知单; the shipping warehouse
+-- and the receiver (a warehouse, a customer or a supplier). Lines carry the retail and settlement prices.
+CREATE TABLE DeliveryAdvice (DeliveryAdviceID TEXT PRIMARY KEY, BillType TEXT, Warehouse_No TEXT, Receive_Warehouse_No TEXT,
+    Customer_ID TEXT, Supply_ID TEXT, DeliveryAdviceDate TEXT);
+CREATE TABLE DeliveryAdviceGoods (DeliveryAdviceID TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT, Size TEXT, Quantity INTEGER,
+    RetailPrice REAL, SettlePrice REAL);
+-- Deliveries (发货) and shop receipts (收货) of an advice's goods.
+CREATE TABLE Delivery (DeliveryID TEXT PRIMARY KEY, DeliveryAdviceID TEXT, Delivery_Date TEXT);
+CREATE TABLE DeliveryGoods (DeliveryID TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT, Size TEXT, Quantity INTEGER);
+CREATE TABLE ShopTin (ShopTinID TEXT PRIMARY KEY, DeliveryAdviceID TEXT, ShopTin_Date TEXT);
+CREATE TABLE ShopTinGoods (ShopTinID TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT, Size TEXT, Quantity INTEGER);

@@ -1,8 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -96,11 +98,20 @@ namespace RegentControls
             if (SizeTable == null || GridView.Bands.Count == 0)
                 return;
             string sizeClass = GridView.GetFocusedRowCellValue(SizeClassFieldName).ConvertToString().Replace("'", "''");
+            Func<string, string> size = field =>
+            {
+                var rows = SizeTable.Select(string.Format("SizeClass = '{0}' AND FieldName = '{1}'", sizeClass, field));
+                return rows.Length > 0 ? rows[0]["Size"].ConvertToString() : " ";
+            };
             var children = GridView.Bands[0].Children;
             for (int i = 1; i < children.Count && children[i].Columns.Count == 1 && children[i].Columns[0].FieldName == "S" + i; i++)
+                children[i].Caption = size("S" + i);
+            // A quantity spread over the sizes as name$S1..name$Sn is captioned name$size.
+            foreach (var column in GridView.Columns)
             {
-                var rows = SizeTable.Select(string.Format("SizeClass = '{0}' AND FieldName = 'S{1}'", sizeClass, i));
-                children[i].Caption = rows.Length > 0 ? rows[0]["Size"].ConvertToString() : " ";
+                var match = Regex.Match(column.FieldName, @"^(.+\$)(S\d+)$");
+                if (match.Success)
+                    column.Caption = match.Groups[1].Value + size(match.Groups[2].Value);
             }
         }
     }

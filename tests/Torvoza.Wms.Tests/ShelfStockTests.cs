@@ -12,7 +12,7 @@ namespace Torvoza.Wms.Tests
         {
             Sql(@"INSERT INTO ShelfStock (ShelfID, Goods_No, ColorID, Size, Quantity) VALUES
                     ('SH1','G01','01','36',5), ('SH1','G01','01','37',3), ('SH2','G02','02','S',4), ('SH3','G01','01','36',2);
-                INSERT INTO Boxes VALUES ('BX1','11','SH1','W01'), ('BX2','3',NULL,'W01'), ('BX3','12','SH1','W01');
+                INSERT INTO Boxes (BoxNo, BoxStatus, ShelfID, Warehouse_No) VALUES ('BX1','11','SH1','W01'), ('BX2','3',NULL,'W01'), ('BX3','12','SH1','W01');
                 INSERT INTO BoxGoods (BoxNo, Goods_No, ColorID, Size, Quantity) VALUES
                     ('BX1','G01','01','36',10), ('BX2','G01','01','37',6), ('BX3','G01','01','36',4);
                 INSERT INTO ShelfDownAdvice VALUES ('D1','M-D1','W01','2026-12-01');

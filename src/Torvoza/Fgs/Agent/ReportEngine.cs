@@ -17,28 +17,35 @@ namespace Torvoza.Fgs.Agent
         public string From;
 
         /// <summary>
-        /// Filter name to condition. A filter table's picked codes (its first column) fill {0} as
-        /// a list; a named value fills {0} once. A condition of null restricts nothing.
+        /// Filter name to condition. A filter table's picked codes (its first column), or a
+        /// named value that is a list, fill {0} as a list; another named value fills {0} once.
+        /// A condition of null restricts nothing.
         /// </summary>
         public Dictionary<string, Func<string, string>> Filters = new Dictionary<string, Func<string, string>>();
+
+        /// <summary>Named values that are lists separated by ",".</summary>
+        public HashSet<string> ListFilters = new HashSet<string>();
 
         /// <summary>Columns always returned, before the chosen ones: (caption, SQL, group by it).</summary>
         public List<Tuple<string, string, bool>> Fixed = new List<Tuple<string, string, bool>>();
 
-        /// <summary>Columns always returned after the chosen ones: (caption, SQL, group by it).</summary>
+        /// <summary>Aggregates always returned after the chosen ones and the sizes: (caption, SQL).</summary>
         public List<Tuple<string, string, bool>> Measures = new List<Tuple<string, string, bool>>();
 
-        /// <summary>The goods' size class, the size and the quantity to spread over S1..Sn; null when the module has no sizes.</summary>
+        /// <summary>Quantities spread over the sizes as caption$S1..caption$Sn, each with its total caption$合计.</summary>
+        public List<Tuple<string, string>> SizedMeasures = new List<Tuple<string, string>>();
+
+        /// <summary>The goods' size class, the size and the quantity spread over S1..Sn; SizeClass null when the module has no sizes.</summary>
         public string SizeClass, Size, Quantity;
 
         /// <summary>Sizes go across whatever SizeVertical says.</summary>
         public bool AlwaysAcross;
 
+        /// <summary>Sizes are always returned, across or down as SizeVertical says.</summary>
+        public bool AlwaysSized;
+
         /// <summary>The result carries the SizeClass table even without sizes across.</summary>
         public bool WithSizeClass;
-
-        /// <summary>Extra WHERE condition that always applies (no values).</summary>
-        public string Where;
 
         public ReportModule Column(string caption, string sql, bool group = true)
         {
@@ -52,6 +59,12 @@ namespace Torvoza.Fgs.Agent
             return this;
         }
 
+        public ReportModule SizedMeasure(string caption, string quantity)
+        {
+            SizedMeasures.Add(Tuple.Create(caption, quantity));
+            return this;
+        }
+
         public ReportModule Filter(string name, Func<string, string> condition)
         {
             Filters[name] = condition;
@@ -59,6 +72,12 @@ namespace Torvoza.Fgs.Agent
         }
 
         public ReportModule Filter(string name, string condition) => Filter(name, v => condition);
+
+        public ReportModule ListFilter(string name, string condition)
+        {
+            ListFilters.Add(name);
+            return Filter(name, condition);
+        }
     }
 
     /// <summary>The one engine behind every report module: SELECT the columns, FROM the joins, WHERE the filters sent, GROUP BY.</summary>
@@ -71,16 +90,15 @@ namespace Torvoza.Fgs.Agent
             var values = new List<object>();
             var select = new List<string>();
             var groupBy = new List<string>();
-            bool across = module.SizeClass != null && (module.AlwaysAcross || OtherValue(conditions, "SizeVertical") != "1");
-            bool sizes = module.AlwaysAcross;
-
             Action<string, string, bool> add = (caption, sql, group) =>
             {
                 select.Add(sql + " AS [" + caption.Replace("]", "]]") + "]");
                 if (group)
                     groupBy.Add(sql);
             };
+
             module.Fixed.ForEach(c => add(c.Item1, c.Item2, c.Item3));
+            bool sizes = module.AlwaysAcross || module.AlwaysSized;
             if (conditions.Tables.Contains("OutItem"))
             {
                 foreach (DataRow item in conditions.Tables["OutItem"].Rows)
@@ -91,32 +109,34 @@ namespace Torvoza.Fgs.Agent
                         sizes = true;
                 }
             }
-            if (sizes && module.SizeClass != null)
+            sizes = sizes && module.SizeClass != null;
+            bool across = sizes && (module.AlwaysAcross || OtherValue(conditions, "SizeVertical") != "1");
+            if (across)
             {
-                if (across)
-                {
-                    add("__SizeClass__", module.SizeClass, true);
-                    int count = new WebServiceRegentGeneric().GetMaxSizeCount();
+                add("__SizeClass__", module.SizeClass, true);
+                int count = new WebServiceRegentGeneric().GetMaxSizeCount();
+                var spread = module.SizedMeasures.Select(m => Tuple.Create(m.Item1 + "$", m.Item2)).ToList();
+                if (module.Quantity != null)
+                    spread.Insert(0, Tuple.Create("", module.Quantity));
+                foreach (var measure in spread)
                     for (int i = 1; i <= count; i++)
-                        add("S" + i, string.Format("SUM(CASE WHEN sc.FieldName = 'S{0}' THEN {1} ELSE 0 END)", i, module.Quantity), false);
-                }
-                else
-                    add("尺码", module.Size, true);
+                        add(measure.Item1 + "S" + i, string.Format("SUM(CASE WHEN sc.FieldName = 'S{0}' THEN {1} ELSE 0 END)", i, measure.Item2), false);
             }
+            else if (sizes)
+                add("尺码", module.Size, true);
+            module.SizedMeasures.ForEach(m => add(m.Item1 + "$合计", "SUM(" + m.Item2 + ")", false));
             module.Measures.ForEach(c => add(c.Item1, c.Item2, c.Item3));
 
             var where = new List<string>();
-            if (module.Where != null)
-                where.Add(module.Where);
             foreach (var filter in module.Filters)
             {
-                var condition = Condition(conditions, filter.Key, filter.Value, values);
+                var condition = Condition(conditions, filter.Key, filter.Value, module.ListFilters.Contains(filter.Key), values);
                 if (condition != null)
                     where.Add(condition);
             }
 
             string from = module.From;
-            if (sizes && across && module.SizeClass != null)
+            if (across)
                 from += string.Format(" LEFT JOIN SizeClass sc ON sc.SizeClass = {0} AND sc.Size = {1}", module.SizeClass, module.Size);
             string sql = "SELECT " + string.Join(", ", select) + " FROM " + from
                 + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "")
@@ -126,7 +146,7 @@ namespace Torvoza.Fgs.Agent
             var data = DataAccess.Query(sql, values.ToArray());
             data.TableName = "ReportData";
             result.Tables.Add(data);
-            if (module.WithSizeClass || sizes && across && module.SizeClass != null)
+            if (across || module.WithSizeClass)
                 result.Tables.Add(SizeClassTable());
             return result;
         }
@@ -148,29 +168,23 @@ namespace Torvoza.Fgs.Agent
                 .Where(r => (string)r["Name"] == name).Select(r => r["Value"].ConvertToString()).LastOrDefault();
         }
 
-        private static string Condition(DataSet conditions, string name, Func<string, string> make, List<object> values)
+        /// <summary>The condition of one filter with its values as parameters, or null when the filter restricts nothing.</summary>
+        private static string Condition(DataSet conditions, string name, Func<string, string> make, bool isList, List<object> values)
         {
-            string parameters;
-            if (conditions.Tables.Contains(name))
-            {
-                var table = conditions.Tables[name];
-                if (table.Rows.Count == 0 || table.Columns.Count == 0)
-                    return null;
-                var codes = table.Rows.Cast<DataRow>().Select(r => r[0].ConvertToString()).Distinct().ToList();
-                var condition = make(string.Join(",", codes));
-                if (condition == null)
-                    return null;
-                parameters = string.Join(", ", codes.Select(c => { values.Add(c); return "@p" + (values.Count - 1); }));
-                return string.Format(condition, parameters);
-            }
             string value = OtherValue(conditions, name);
-            if (string.IsNullOrEmpty(value))
+            List<string> codes;
+            if (conditions.Tables.Contains(name) && conditions.Tables[name].Columns.Count > 0)
+                codes = conditions.Tables[name].Rows.Cast<DataRow>().Select(r => r[0].ConvertToString()).ToList();
+            else if (isList && value != null)
+                codes = value.Split(',').Select(v => v.Trim()).Where(v => v != "").ToList();
+            else
+                codes = string.IsNullOrEmpty(value) ? new List<string>() : new List<string> { value };
+            if (codes.Count == 0)
                 return null;
-            var made = make(value);
-            if (made == null || !made.Contains("{0}"))
-                return made;
-            values.Add(value);
-            return string.Format(made, "@p" + (values.Count - 1));
+            var condition = make(string.Join(",", codes));
+            if (condition == null || !condition.Contains("{0}"))
+                return condition;
+            return string.Format(condition, string.Join(", ", codes.Distinct().Select(c => { values.Add(c); return "@p" + (values.Count - 1); })));
         }
     }
 }

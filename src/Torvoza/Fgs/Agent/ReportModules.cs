@@ -88,7 +88,89 @@ namespace Torvoza.Fgs.Agent
                 .Filter("ShelfFilter", "a.ShelfID IN ({0})").Filter("BeginDate", "date(a.PdStock_Date) >= {0}")
                 .Filter("EndDate", "date(a.PdStock_Date) <= {0}").Filter("PdStockID", "a.PdStockID = {0}")
                 .Filter("Status", v => Approved("a.Posted", v)) },
+
+            // One row per advice (and chosen columns): planned, boxed, shipped and received
+            // quantities, and the advice's tag, retail and settlement amounts.
+            { "RptWMS_DeliveryAdviceTrack", () => new ReportModule
+                {
+                    From = "(" + DeliveryLines + ") a JOIN DeliveryAdvice d ON d.DeliveryAdviceID = a.DeliveryAdviceID " +
+                        "LEFT JOIN (SELECT dg.DeliveryAdviceID, SUM(dg.Quantity * IFNULL(g.UnitPrice, 0)) AS 吊牌金额, " +
+                        "SUM(dg.Quantity * IFNULL(dg.RetailPrice, 0)) AS 零售金额, SUM(dg.Quantity * IFNULL(dg.SettlePrice, 0)) AS 结算金额 " +
+                        "FROM DeliveryAdviceGoods dg LEFT JOIN Goods g ON g.Goods_No = dg.Goods_No GROUP BY dg.DeliveryAdviceID) amount " +
+                        "ON amount.DeliveryAdviceID = a.DeliveryAdviceID " +
+                        "LEFT JOIN Warehouse Warehouse ON Warehouse.Warehouse_No = d.Warehouse_No LEFT JOIN Goods Goods ON Goods.Goods_No = a.Goods_No",
+                    SizeClass = "Goods.SizeClass", Size = "a.Size", AlwaysSized = true,
+                }
+                .Column("发货计划", "a.DeliveryAdviceID")
+                .SizedMeasure("计划数", "CASE WHEN a.Kind = 'P' THEN a.Quantity ELSE 0 END")
+                .SizedMeasure("装箱数", "CASE WHEN a.Kind = 'B' THEN a.Quantity ELSE 0 END")
+                .SizedMeasure("发货数", "CASE WHEN a.Kind = 'D' THEN a.Quantity ELSE 0 END")
+                .SizedMeasure("收货数", "CASE WHEN a.Kind = 'R' THEN a.Quantity ELSE 0 END")
+                .Filter("WarehouseFilter", "d.Warehouse_No IN ({0})").Filter("ReceiveWarehouseFilter", "d.Receive_Warehouse_No IN ({0})")
+                .Filter("CustomerFilter", "d.Customer_ID IN ({0})").Filter("SupplyFilter", "d.Supply_ID IN ({0})")
+                .Filter("BeginDate", "date(d.DeliveryAdviceDate) >= {0}").Filter("EndDate", "date(d.DeliveryAdviceDate) <= {0}")
+                .ListFilter("BillType", "d.BillType IN ({0})").Filter("DeliveryAdviceID", "d.DeliveryAdviceID = {0}") },
+
+            { "RptWMS_ShelfUpAdviceTrack", () => AdviceTrack("ShelfUpAdvice", "Manual_ID") },
+            { "RptWMS_ShelfDownAdviceTrack", () => AdviceTrack("ShelfDownAdvice", "Munual_ID") },
         };
+
+        /// <summary>
+        /// The goods lines of every delivery advice: Kind 'P' planned, 'B' packed in a box for
+        /// it, 'D' shipped by a delivery of it, 'R' received by a shop receipt of it.
+        /// </summary>
+        private const string DeliveryLines =
+            "SELECT DeliveryAdviceID, Goods_No, ColorID, Long, Size, 'P' AS Kind, Quantity FROM DeliveryAdviceGoods UNION ALL " +
+            "SELECT bx.DeliveryAdviceID, bg.Goods_No, bg.ColorID, bg.Long, bg.Size, 'B', bg.Quantity FROM Boxes bx JOIN BoxGoods bg ON bg.BoxNo = bx.BoxNo " +
+            "WHERE bx.DeliveryAdviceID IS NOT NULL UNION ALL " +
+            "SELECT dl.DeliveryAdviceID, dlg.Goods_No, dlg.ColorID, dlg.Long, dlg.Size, 'D', dlg.Quantity FROM Delivery dl JOIN DeliveryGoods dlg ON dlg.DeliveryID = dl.DeliveryID UNION ALL " +
+            "SELECT st.DeliveryAdviceID, stg.Goods_No, stg.ColorID, stg.Long, stg.Size, 'R', stg.Quantity FROM ShopTin st JOIN ShopTinGoods stg ON stg.ShopTinID = st.ShopTinID";
+
+        /// <summary>The lines of a delivery advice from one source (the detail's source name), with their bill number.</summary>
+        private static readonly Dictionary<string, string> DeliverySources = new Dictionary<string, string>
+        {
+            { "WMS_DeliveryAdvice", "SELECT DeliveryAdviceID, DeliveryAdviceID AS BillID, Goods_No, ColorID, Long, Size, Quantity FROM DeliveryAdviceGoods" },
+            { "Boxes", "SELECT bx.DeliveryAdviceID, bx.BoxNo AS BillID, bg.Goods_No, bg.ColorID, bg.Long, bg.Size, bg.Quantity FROM Boxes bx JOIN BoxGoods bg ON bg.BoxNo = bx.BoxNo" },
+            { "Delivery", "SELECT dl.DeliveryAdviceID, dl.DeliveryID AS BillID, dlg.Goods_No, dlg.ColorID, dlg.Long, dlg.Size, dlg.Quantity FROM Delivery dl JOIN DeliveryGoods dlg ON dlg.DeliveryID = dl.DeliveryID" },
+            { "ShopTin", "SELECT st.DeliveryAdviceID, st.ShopTinID AS BillID, stg.Goods_No, stg.ColorID, stg.Long, stg.Size, stg.Quantity FROM ShopTin st JOIN ShopTinGoods stg ON stg.ShopTinID = st.ShopTinID" },
+        };
+
+        /// <summary>The detail of a delivery advice from a source: one row per bill, goods, colour and length, sizes across or down.</summary>
+        private static DataTable DeliveryDetail(string adviceId, string source, string sizeVertical)
+        {
+            var module = new ReportModule
+                {
+                    From = "(" + DeliverySources[source] + ") a LEFT JOIN Goods g ON g.Goods_No = a.Goods_No",
+                    SizeClass = "g.SizeClass", Size = "a.Size", Quantity = "a.Quantity", AlwaysSized = true,
+                }
+                .Column("单号", "a.BillID")
+                .Column("货号", "a.Goods_No").Column("颜色", "a.ColorID").Column("内长", "a.Long").Measure("数量", "SUM(a.Quantity)")
+                .Filter("DeliveryAdviceID", "a.DeliveryAdviceID = {0}");
+            var ds = new DataSet();
+            Torvoza.Wms.ConditionGeneric.AppendOtherFilterTable(ds, "DeliveryAdviceID", adviceId);
+            Torvoza.Wms.ConditionGeneric.AppendOtherFilterTable(ds, "SizeVertical", sizeVertical);
+            return ReportEngine.Run(module, ds).Tables["ReportData"];
+        }
+
+        /// <summary>
+        /// A shelf-up or shelf-down advice tracking report: one row per advice line (sizes
+        /// across or down) with its advised, done and open quantities. Status 1 keeps the done
+        /// lines, 2 the open ones; the manual number comes under the name the form sends.
+        /// </summary>
+        private static ReportModule AdviceTrack(string advice, string manualFilter) => new ReportModule
+            {
+                From = advice + " d JOIN " + advice + "Goods a ON a." + advice + "ID = d." + advice + "ID " +
+                    "LEFT JOIN Warehouse Warehouse ON Warehouse.Warehouse_No = d.Warehouse_No LEFT JOIN Goods Goods ON Goods.Goods_No = a.Goods_No",
+                SizeClass = "Goods.SizeClass", Size = "a.Size", AlwaysSized = true,
+            }
+            .Column("单号", "d." + advice + "ID").Column("手工单号", "d.Manual_ID").Column("日期", "d." + advice + "Date")
+            .Column("仓库编号", "d.Warehouse_No").Column("货架号", "a.ShelfID").Column("货号", "a.Goods_No")
+            .Column("颜色", "a.ColorID").Column("内长", "a.Long")
+            .SizedMeasure("建议数", "a.Quantity").SizedMeasure("完成数", "a.DoneQuantity").SizedMeasure("未完成数", "a.Quantity - a.DoneQuantity")
+            .Filter("WarehouseFilter", "d.Warehouse_No IN ({0})").Filter("GoodsFilter", "a.Goods_No IN ({0})")
+            .Filter("BeginDate", "date(d." + advice + "Date) >= {0}").Filter("EndDate", "date(d." + advice + "Date) <= {0}")
+            .Filter("BillID", "d." + advice + "ID = {0}").Filter(manualFilter, "d.Manual_ID = {0}")
+            .Filter("Status", v => Approved("(a.DoneQuantity >= a.Quantity)", v));
 
         /// <summary>A batch bill report: header a, lines b, their goods, colour, warehouse, maker ro and approver rp.</summary>
         private static ReportModule Bill(string bill, string shelfJoins) => new ReportModule
@@ -109,7 +191,7 @@ namespace Torvoza.Fgs.Agent
             string.Format("LEFT JOIN Shelf {0} ON {0}.ShelfID = {2} LEFT JOIN GoodsStorageAreas {1} ON {1}.Warehouse_No = {0}.Warehouse_No " +
                 "AND {1}.StorageAreasNo = {0}.StorageAreasNo", shelf, area, column);
 
-        /// <summary>The condition of a three-way Status (BoolState 0 all, 1 true, 2 false); any other value restricts nothing.</summary>
+        /// <summary>The condition of a three-way value (BoolState 0 all, 1 true, 2 false) on a column; any other value restricts nothing.</summary>
         public static string Approved(string column, string state)
         {
             int value;
@@ -148,6 +230,8 @@ namespace Torvoza.Fgs.Agent
             // (function, warehouse, goods, colour, length, size slot): the boxes the cell counts.
             { "RptWMS_ShelfIntegrateStock", a => Torvoza.Wms.Agent.WMS_Boxes.Find(BoxStatuses[a[0]], a[1], a[2], a[3], a[4], a[5]) },
             // (warehouse, goods, colour, length, size, shelf): the open shelf-down advice lines that occupy the stock.
+            // (advice, source, "0" sizes across or "1" down): the lines of the advice from that source.
+            { "RptWMS_DeliveryAdviceTrack", a => DeliveryDetail(a[0], a[1], a[2]) },
             { "RptWMS_ShelfUsableStock", a => DataAccess.Query(
                 "SELECT d.ShelfDownAdviceID AS 下架建议单号, d.Manual_ID AS 手工单号, d.ShelfDownAdviceDate AS 日期, dg.ShelfID AS 货架号, " +
                 "dg.Goods_No AS 货号, dg.ColorID AS 颜色, dg.Long AS 内长, dg.Size AS 尺码, dg.Quantity AS 建议数, dg.DoneQuantity AS 完成数, " +
