@@ -3,19 +3,18 @@ using System.Windows.Forms;
 
 namespace RegentControls
 {
-    /// <summary>A tool strip with Query, Export, Print and Close above the report grid.</summary>
+    /// <summary>A tool strip with Query, Export and Close above the report grid.</summary>
     public class ReportQueryPanel : UserControl
     {
         private readonly ToolStrip strip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
         private readonly ToolStripButton queryButton = new ToolStripButton("查询") { Name = "queryButton" };
         private readonly ToolStripButton exportButton = new ToolStripButton("导出") { Name = "exportButton" };
-        private readonly ToolStripButton printButton = new ToolStripButton("打印") { Name = "printButton" };
         private readonly ToolStripButton closeButton = new ToolStripButton("关闭") { Name = "closeButton" };
 
         public ReportQueryPanel()
         {
             GridControl = new BaseGridControl { Dock = DockStyle.Fill };
-            strip.Items.AddRange(new ToolStripItem[] { queryButton, exportButton, printButton, closeButton });
+            strip.Items.AddRange(new ToolStripItem[] { queryButton, exportButton, closeButton });
             Controls.Add(GridControl);
             Controls.Add(strip);
             queryButton.Click += (s, e) => QueryClick?.Invoke(this, e);
@@ -32,7 +31,8 @@ namespace RegentControls
 
         public bool QueryButtonVisible { get { return queryButton.Available; } set { queryButton.Available = value; } }
         public bool ExportButtonVisible { get { return exportButton.Available; } set { exportButton.Available = value; } }
-        public bool PrintButtonVisible { get { return printButton.Available; } set { printButton.Available = value; } }
+        /// <summary>No form shows Print; the setting is only kept.</summary>
+        public bool PrintButtonVisible { get; set; }
         public bool CloseButtonVisible { get { return closeButton.Available; } set { closeButton.Available = value; } }
 
         private void AskAndExport()

@@ -97,6 +97,15 @@ namespace Torvoza.Wms.Tests
 
             Find<RadioGroup>(form, "rdoStatus").SelectedIndex = 2;
             Assert.Equal("G02", Query(form).Rows.Cast<DataRow>().Single()["货品"]);
+            Find<RadioGroup>(form, "rdoStatus").SelectedIndex = 0;
+
+            Find<ButtonEditMultiSelect>(form, "bmsWarehouse").SelectProperties.Select("W01");
+            var shelves = Find<ButtonEditCheckedMultiSelect>(form, "chkShelf");
+            typeof(System.Windows.Forms.Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(shelves, new object[] { EventArgs.Empty });
+            Assert.Equal(new[] { "SH1", "SH2" }, shelves.SelectProperties.DataSource.Rows.Cast<DataRow>().Select(r => (string)r["ShelfID"]));
+            shelves.SelectProperties.Select("SH2");
+            Assert.Empty(Query(form).Rows);
             Find<TextEdit>(form, "TxtPdStockID").Text = "P9";
             Assert.Empty(Query(form).Rows);
         }

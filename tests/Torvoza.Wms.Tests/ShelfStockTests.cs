@@ -107,7 +107,11 @@ namespace Torvoza.Wms.Tests
             Query(form);
             Assert.Equal("请选择仓库!", Message);
 
-            Find<ButtonEditSingleSelect>(form, "bssWarehouse").SelectProperties.Select("W01");
+            var warehouse = Find<ButtonEditSingleSelect>(form, "bssWarehouse");
+            warehouse.SelectProperties.Select("W01");
+            typeof(System.Windows.Forms.Control).GetMethod("OnValidated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(warehouse, new object[] { System.EventArgs.Empty });
+            Assert.Equal("一号仓", Find<DevExpress.XtraEditors.TextEdit>(form, "txtWarehouse_Name").Text);
             var data = Query(form);
             var row = Rows(data, "货号 = 'G01' AND 尺码 = '36'").Single();
             Assert.Equal(new object[] { 5L, 2L, 3L }, new[] { row["库存数"], row["占用数"], row["可用数"] });

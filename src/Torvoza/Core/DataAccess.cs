@@ -14,6 +14,7 @@ namespace Torvoza.Core
     public static class DataAccess
     {
         private static string connectionString;
+        private static string checkedDatabase;
 
         public static string ConnectionString
         {
@@ -64,6 +65,9 @@ namespace Torvoza.Core
         {
             var connection = new SqliteConnection(ConnectionString);
             connection.Open();
+            if (checkedDatabase == ConnectionString)
+                return connection;
+            checkedDatabase = ConnectionString;
             using (var count = new SqliteCommand("SELECT COUNT(*) FROM sqlite_master WHERE type = 'table'", connection))
             {
                 if (Convert.ToInt64(count.ExecuteScalar()) == 0)

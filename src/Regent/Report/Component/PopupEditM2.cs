@@ -18,7 +18,7 @@ namespace Regent.Report.Component
             { "Customer", "SELECT Customer_ID, Customer_Na FROM Customer ORDER BY Customer_ID" },
         };
 
-        private object resultValue;
+        private DataTable picked;
 
         public string Caption { get; set; }
         public DataTable DataTable1 { get; set; }
@@ -35,33 +35,26 @@ namespace Regent.Report.Component
         /// <summary>The codes of the picked rows.</summary>
         public string EditText { get { return Text; } set { Text = value; } }
 
-        /// <summary>The picked rows as a new DataTable, or null when none is picked.</summary>
-        public object ResultValue
-        {
-            get { return resultValue; }
-            set
-            {
-                resultValue = value;
-                var table = value as DataTable;
-                EditText = table == null ? "" : string.Join(",", table.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
-            }
-        }
+        /// <summary>The picked rows as a new DataTable each call, or null when none is picked.</summary>
+        public object ResultValue => picked?.Copy();
 
-        /// <summary>Picks the rows of the Module's table with these codes.</summary>
+        /// <summary>Picks the rows of the Module's table with these codes, as the list's OK does.</summary>
         public void Pick(IEnumerable<string> codes)
         {
-            var picked = ModuleTable().Clone();
+            var table = ModuleTable();
             var set = new HashSet<string>(codes);
-            foreach (DataRow row in ModuleTable().Rows)
-                if (set.Contains(row[0].ToString()))
-                    picked.ImportRow(row);
-            ResultValue = picked.Rows.Count == 0 ? null : picked;
+            picked = table.Clone();
+            foreach (DataRow row in table.Rows.Cast<DataRow>().Where(r => set.Contains(r[0].ToString())))
+                picked.ImportRow(row);
+            if (picked.Rows.Count == 0)
+                picked = null;
+            EditText = picked == null ? "" : string.Join(",", picked.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         protected override void OnButtonClick(System.EventArgs e)
         {
             base.OnButtonClick(e);
-            var current = resultValue is DataTable table ? table.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToList() : new List<string>();
+            var current = picked == null ? new List<string>() : picked.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToList();
             using (var dialog = new PickDialog(Caption, ModuleTable(), null, current, true))
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                     Pick(dialog.Picked);

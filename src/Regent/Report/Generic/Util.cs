@@ -21,8 +21,8 @@ namespace Regent.Report.Generic
     public static class ReportBusiness
     {
         /// <summary>
-        /// The module's export items: Tables[0] the available output columns, Tables[1] those the
-        /// operator saved.
+        /// The module's export items: Tables[0] the available output columns (the forms add their
+        /// own), Tables[1] with withSaved the ones the operator saved. withHidden is not used here.
         /// </summary>
         public static DataSet GetExportItemDataSet(string module, bool withHidden, bool withSaved)
         {
