@@ -25,7 +25,7 @@ namespace Torvoza.Controls
         /// <summary>The code of the single picked row, or null.</summary>
         public object SelectedValue => PickedRows().Select(r => r[0]).FirstOrDefault();
 
-        public IList<string> Picked => picked.AsReadOnly();
+        internal IList<string> Picked => picked.AsReadOnly();
 
         /// <summary>The picked rows as a new table: with nothing picked, null when nullIfNone, else an empty table.</summary>
         public DataTable GetSelectedDataTable(bool nullIfNone)
