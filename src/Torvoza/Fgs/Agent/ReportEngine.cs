@@ -30,7 +30,7 @@ namespace Torvoza.Fgs.Agent
         public List<Tuple<string, string, bool>> Fixed = new List<Tuple<string, string, bool>>();
 
         /// <summary>Aggregates always returned after the chosen ones and the sizes: (caption, SQL).</summary>
-        public List<Tuple<string, string, bool>> Measures = new List<Tuple<string, string, bool>>();
+        public List<Tuple<string, string>> Measures = new List<Tuple<string, string>>();
 
         /// <summary>Quantities spread over the sizes as caption$S1..caption$Sn, each with its total caption$合计.</summary>
         public List<Tuple<string, string>> SizedMeasures = new List<Tuple<string, string>>();
@@ -55,7 +55,7 @@ namespace Torvoza.Fgs.Agent
 
         public ReportModule Measure(string caption, string sql)
         {
-            Measures.Add(Tuple.Create(caption, sql, false));
+            Measures.Add(Tuple.Create(caption, sql));
             return this;
         }
 
@@ -125,7 +125,7 @@ namespace Torvoza.Fgs.Agent
             else if (sizes)
                 add("尺码", module.Size, true);
             module.SizedMeasures.ForEach(m => add(m.Item1 + "$合计", "SUM(" + m.Item2 + ")", false));
-            module.Measures.ForEach(c => add(c.Item1, c.Item2, c.Item3));
+            module.Measures.ForEach(c => add(c.Item1, c.Item2, false));
 
             var where = new List<string>();
             foreach (var filter in module.Filters)
