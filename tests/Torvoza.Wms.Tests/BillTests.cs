@@ -101,8 +101,7 @@ namespace Torvoza.Wms.Tests
 
             Find<ButtonEditMultiSelect>(form, "bmsWarehouse").SelectProperties.Select("W01");
             var shelves = Find<ButtonEditCheckedMultiSelect>(form, "chkShelf");
-            typeof(System.Windows.Forms.Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(shelves, new object[] { EventArgs.Empty });
+            Raise(shelves, "OnClick");
             Assert.Equal(new[] { "SH1", "SH2" }, shelves.SelectProperties.DataSource.Rows.Cast<DataRow>().Select(r => (string)r["ShelfID"]));
             shelves.SelectProperties.Select("SH2");
             Assert.Empty(Query(form).Rows);
@@ -125,8 +124,7 @@ namespace Torvoza.Wms.Tests
 
             var shelf = Find<TextEdit>(form, "txtShelfID");
             shelf.Text = "SH3";
-            Run(() => typeof(System.Windows.Forms.Control).GetMethod("OnValidated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(shelf, new object[] { EventArgs.Empty }));
+            Run(() => Raise(shelf, "OnValidated"));
             Assert.Equal("该货架编号不存在", Message);
             Assert.Equal("", shelf.Text);
 

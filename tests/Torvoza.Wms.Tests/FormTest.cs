@@ -116,6 +116,11 @@ namespace Torvoza.Wms.Tests
 
         protected static DataRow[] Rows(DataTable table, string filter) => table.Select(filter);
 
+        /// <summary>Raises a control's event as WinForms does, through its On... method (OnClick, OnValidated).</summary>
+        protected static void Raise(Control control, string onEvent) =>
+            typeof(Control).GetMethod(onEvent, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(control, new object[] { EventArgs.Empty });
+
         private void CloseMessageBox()
         {
             var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");

@@ -55,8 +55,7 @@ namespace Torvoza.Wms.Tests
             var form = Open<RptWMS_ShelfUsableStock>();
             Find<ButtonEditSingleSelect>(form, "bssWarehouse").SelectProperties.Select("W01");
             var areas = Find<ButtonEditCheckedMultiSelect>(form, "chkGoodsStorageAreas");
-            typeof(System.Windows.Forms.Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(areas, new object[] { System.EventArgs.Empty });
+            Raise(areas, "OnClick");
             Assert.Equal(2, areas.SelectProperties.DataSource.Rows.Count);
             Assert.Equal(new[] { "SH1", "SH2" }, Query(form).Rows.Cast<DataRow>().Select(r => (string)r["货架号"]).Distinct().OrderBy(x => x));
 
@@ -109,8 +108,7 @@ namespace Torvoza.Wms.Tests
 
             var warehouse = Find<ButtonEditSingleSelect>(form, "bssWarehouse");
             warehouse.SelectProperties.Select("W01");
-            typeof(System.Windows.Forms.Control).GetMethod("OnValidated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(warehouse, new object[] { System.EventArgs.Empty });
+            Raise(warehouse, "OnValidated");
             Assert.Equal("一号仓", Find<DevExpress.XtraEditors.TextEdit>(form, "txtWarehouse_Name").Text);
             var data = Query(form);
             var row = Rows(data, "货号 = 'G01' AND 尺码 = '36'").Single();

@@ -32,24 +32,36 @@ namespace Torvoza.Eip
     /// <summary>Fills the pickers with the warehouse, goods and supplier lists.</summary>
     public static class BusinessControlComm
     {
+        /// <summary>The list each picker module shows: code first, then name.</summary>
+        private static readonly Dictionary<string, string> Lists = new Dictionary<string, string>
+        {
+            { "Warehouse", "SELECT Warehouse_No, Warehouse_Na FROM Warehouse ORDER BY Warehouse_No" },
+            { "Goods", "SELECT Goods_No, Goods_Name FROM Goods ORDER BY Goods_No" },
+            { "Customer", "SELECT Customer_ID, Customer_Na FROM Customer ORDER BY Customer_ID" },
+            { "Supply", "SELECT Supply_ID, Supply_Na FROM Supply ORDER BY Supply_ID" },
+        };
+
+        /// <summary>The rows of a picker module's list (Warehouse, Goods, Customer or Supply).</summary>
+        public static DataTable SelectList(string module) => DataAccess.Query(Lists[module]);
+
         public static void InitWarehouseMultiSelectControl(ButtonEditMultiSelect control, bool useRight, object filter) =>
-            Init(control, "SELECT Warehouse_No, Warehouse_Na FROM Warehouse ORDER BY Warehouse_No", "仓库编号", "仓库名称");
+            Init(control, "Warehouse", "仓库编号", "仓库名称");
 
         public static void InitWarehouseSingleSelectControl(ButtonEditSingleSelect control, bool useRight, object filter) =>
-            Init(control, "SELECT Warehouse_No, Warehouse_Na FROM Warehouse ORDER BY Warehouse_No", "仓库编号", "仓库名称");
+            Init(control, "Warehouse", "仓库编号", "仓库名称");
 
         public static void InitGoodsMultiSelectControl(ButtonEditMultiSelect control, bool useRight, object filter, bool withShutout) =>
-            Init(control, "SELECT Goods_No, Goods_Name FROM Goods ORDER BY Goods_No", "货号", "货品名称");
+            Init(control, "Goods", "货号", "货品名称");
 
         public static void InitGoodsSingleSelectControl(ButtonEditSingleSelect control, bool useRight, object filter, bool withShutout) =>
-            Init(control, "SELECT Goods_No, Goods_Name FROM Goods ORDER BY Goods_No", "货号", "货品名称");
+            Init(control, "Goods", "货号", "货品名称");
 
         public static void InitSupplyMultiSelectControl(ButtonEditMultiSelect control, bool useRight, object filter) =>
-            Init(control, "SELECT Supply_ID, Supply_Na FROM Supply ORDER BY Supply_ID", "供应商编号", "供应商名称");
+            Init(control, "Supply", "供应商编号", "供应商名称");
 
-        private static void Init(ButtonEditSelect control, string sql, string codeCaption, string nameCaption)
+        private static void Init(ButtonEditSelect control, string module, string codeCaption, string nameCaption)
         {
-            var table = DataAccess.Query(sql);
+            var table = SelectList(module);
             control.SelectProperties.DataSource = table;
             control.SelectProperties.DataSourceCaptions = new Dictionary<string, string>
             {

@@ -4,20 +4,12 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Regent.Report.Define;
-using Torvoza.Core;
 
 namespace Regent.Report.Component
 {
     /// <summary>Picks rows of the Module's table (Warehouse, Goods or Customer).</summary>
     public class PopupEditM2 : ButtonEdit
     {
-        private static readonly Dictionary<string, string> ModuleTables = new Dictionary<string, string>
-        {
-            { "Warehouse", "SELECT Warehouse_No, Warehouse_Na FROM Warehouse ORDER BY Warehouse_No" },
-            { "Goods", "SELECT Goods_No, Goods_Name FROM Goods ORDER BY Goods_No" },
-            { "Customer", "SELECT Customer_ID, Customer_Na FROM Customer ORDER BY Customer_ID" },
-        };
-
         private DataTable picked;
 
         public string Caption { get; set; }
@@ -60,6 +52,6 @@ namespace Regent.Report.Component
                     Pick(dialog.Picked);
         }
 
-        private DataTable ModuleTable() => DataAccess.Query(ModuleTables[Module]);
+        private DataTable ModuleTable() => Torvoza.Eip.BusinessControlComm.SelectList(Module);
     }
 }
