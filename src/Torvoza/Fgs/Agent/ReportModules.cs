@@ -25,11 +25,8 @@ namespace Torvoza.Fgs.Agent
             // colour: 箱库存 the boxes in stock on a shelf (status 11), 未上架 those not yet shelved (3).
             { "RptShelfStockReport", () => new ReportModule
                 {
-                    From = "(SELECT s.Warehouse_No, st.Goods_No, st.ColorID, st.Size, st.Quantity, NULL AS BoxNo, NULL AS BoxStatus " +
-                        "FROM ShelfStock st JOIN Shelf s ON s.ShelfID = st.ShelfID " +
-                        "UNION ALL SELECT bx.Warehouse_No, bg.Goods_No, bg.ColorID, NULL, 0, bx.BoxNo, bx.BoxStatus " +
-                        "FROM Boxes bx JOIN BoxGoods bg ON bg.BoxNo = bx.BoxNo) a " + GoodsLines,
-                    SizeClass = "g.SizeClass", Size = "a.Size", Quantity = "a.Quantity", AlwaysAcross = true,
+                    From = "(SELECT * FROM (" + StockLines + ") WHERE Kind <> 'D') a " + GoodsLines,
+                    SizeClass = "g.SizeClass", Size = "a.Size", Quantity = "CASE WHEN a.Kind = 'S' THEN a.Quantity ELSE 0 END", AlwaysAcross = true,
                 }
                 .Column("货号", "a.Goods_No").Column("颜色编号", "a.ColorID")
                 .Measure("箱库存", "COUNT(DISTINCT CASE WHEN a.BoxStatus = '11' THEN a.BoxNo END)")
@@ -61,15 +58,14 @@ namespace Torvoza.Fgs.Agent
             // (stock less occupied) by warehouse, goods, colour, length, size and shelf.
             { "RptWMS_ShelfUsableStock", () => new ReportModule
                 {
-                    From = "(SELECT s.Warehouse_No, st.ShelfID, st.Goods_No, st.ColorID, st.Long, st.Size, st.Quantity AS Stock, 0 AS Occupied " +
-                        "FROM ShelfStock st JOIN Shelf s ON s.ShelfID = st.ShelfID UNION ALL " +
-                        "SELECT d.Warehouse_No, dg.ShelfID, dg.Goods_No, dg.ColorID, dg.Long, dg.Size, 0, dg.Quantity - dg.DoneQuantity " +
-                        "FROM ShelfDownAdvice d JOIN ShelfDownAdviceGoods dg ON dg.ShelfDownAdviceID = d.ShelfDownAdviceID " +
-                        "WHERE dg.Quantity > dg.DoneQuantity) a JOIN Shelf s ON s.ShelfID = a.ShelfID LEFT JOIN Goods Goods ON Goods.Goods_No = a.Goods_No",
+                    From = "(SELECT * FROM (" + StockLines + ") WHERE Kind <> 'B') a JOIN Shelf s ON s.ShelfID = a.ShelfID " +
+                        "LEFT JOIN Goods Goods ON Goods.Goods_No = a.Goods_No",
                 }
                 .Column("仓库编号", "a.Warehouse_No").Column("货号", "a.Goods_No").Column("颜色", "a.ColorID")
                 .Column("内长", "a.Long").Column("尺码", "a.Size").Column("货架号", "a.ShelfID")
-                .Measure("库存数", "SUM(a.Stock)").Measure("占用数", "SUM(a.Occupied)").Measure("可用数", "SUM(a.Stock - a.Occupied)")
+                .Measure("库存数", "SUM(CASE WHEN a.Kind = 'S' THEN a.Quantity ELSE 0 END)")
+                .Measure("占用数", "SUM(CASE WHEN a.Kind = 'D' THEN a.Quantity ELSE 0 END)")
+                .Measure("可用数", "SUM(CASE WHEN a.Kind = 'S' THEN a.Quantity ELSE -a.Quantity END)")
                 .Filter("Warehouse_No", "a.Warehouse_No = {0}").Filter("GoodsFilter", "a.Goods_No IN ({0})")
                 .Filter("GoodsStorageAreasFilter", "s.StorageAreasNo IN ({0})").Filter("ShelfFilter", "a.ShelfID IN ({0})") },
 
@@ -205,15 +201,15 @@ namespace Torvoza.Fgs.Agent
         }
 
         /// <summary>
-        /// Every stock line of a warehouse: Kind 'S' loose pieces on a shelf, 'B' a box line,
-        /// 'D' what an open shelf-down advice line still has to take.
+        /// Every stock line of a warehouse and shelf: Kind 'S' loose pieces on a shelf, 'B' a box
+        /// line, 'D' what an open shelf-down advice line still has to take from its shelf.
         /// </summary>
         private const string StockLines =
-            "SELECT s.Warehouse_No, st.Goods_No, st.ColorID, st.Long, st.Size, 'S' AS Kind, NULL AS BoxNo, NULL AS BoxStatus, st.Quantity " +
+            "SELECT s.Warehouse_No, st.ShelfID, st.Goods_No, st.ColorID, st.Long, st.Size, 'S' AS Kind, NULL AS BoxNo, NULL AS BoxStatus, st.Quantity " +
             "FROM ShelfStock st JOIN Shelf s ON s.ShelfID = st.ShelfID UNION ALL " +
-            "SELECT bx.Warehouse_No, bg.Goods_No, bg.ColorID, bg.Long, bg.Size, 'B', bx.BoxNo, bx.BoxStatus, bg.Quantity " +
+            "SELECT bx.Warehouse_No, bx.ShelfID, bg.Goods_No, bg.ColorID, bg.Long, bg.Size, 'B', bx.BoxNo, bx.BoxStatus, bg.Quantity " +
             "FROM Boxes bx JOIN BoxGoods bg ON bg.BoxNo = bx.BoxNo UNION ALL " +
-            "SELECT d.Warehouse_No, dg.Goods_No, dg.ColorID, dg.Long, dg.Size, 'D', NULL, NULL, dg.Quantity - dg.DoneQuantity " +
+            "SELECT d.Warehouse_No, dg.ShelfID, dg.Goods_No, dg.ColorID, dg.Long, dg.Size, 'D', NULL, NULL, dg.Quantity - dg.DoneQuantity " +
             "FROM ShelfDownAdvice d JOIN ShelfDownAdviceGoods dg ON dg.ShelfDownAdviceID = d.ShelfDownAdviceID WHERE dg.Quantity > dg.DoneQuantity";
 
         /// <summary>The box statuses each ShelfIntegrateStock box column counts.</summary>
