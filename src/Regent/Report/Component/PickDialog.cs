@@ -31,13 +31,20 @@ namespace Regent.Report.Component
                     foreach (int i in list.CheckedIndices.Cast<int>().ToList())
                         list.SetItemChecked(i, false);
             };
+            Controls.AddRange(new Control[] { list, header });
+            AddOkCancel(this);
+        }
+
+        /// <summary>Puts OK and Cancel at the bottom of a dialog.</summary>
+        internal static void AddOkCancel(Form dialog)
+        {
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 32, FlowDirection = FlowDirection.RightToLeft };
             var cancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
             var ok = new Button { Text = "确定", DialogResult = DialogResult.OK };
             buttons.Controls.AddRange(new Control[] { cancel, ok });
-            Controls.AddRange(new Control[] { list, header, buttons });
-            AcceptButton = ok;
-            CancelButton = cancel;
+            dialog.Controls.Add(buttons);
+            dialog.AcceptButton = ok;
+            dialog.CancelButton = cancel;
         }
 
         /// <summary>The codes of the ticked rows.</summary>

@@ -53,7 +53,7 @@ namespace Regent.Report.Component
             DataTable1 = all;
             DataTable2 = chosen;
             if (Module != null)
-                Torvoza.Fgs.Agent.Report.SaveOutItem(ReportHelper.Operator, Module, ids.Where(id => chosen.Select("ID = '" + id.Replace("'", "''") + "'").Length > 0));
+                Torvoza.Fgs.Agent.Report.SaveOutItem(ReportHelper.Operator, Module, chosen.Rows.Cast<DataRow>().Select(r => (string)r["ID"]));
         }
 
         protected override void OnButtonClick(System.EventArgs e)
@@ -70,13 +70,10 @@ namespace Regent.Report.Component
             layout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
             layout.Controls.Add(available, 0, 0);
             layout.Controls.Add(chosen, 1, 0);
-            var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 32, FlowDirection = FlowDirection.RightToLeft };
-            var cancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
-            var ok = new Button { Text = "确定", DialogResult = DialogResult.OK };
-            buttons.Controls.AddRange(new Control[] { cancel, ok });
-            using (var dialog = new Form { Text = Caption + " (双击移动)", Size = new Size(480, 400), StartPosition = FormStartPosition.CenterParent, AcceptButton = ok, CancelButton = cancel })
+            using (var dialog = new Form { Text = Caption + " (双击移动)", Size = new Size(480, 400), StartPosition = FormStartPosition.CenterParent })
             {
-                dialog.Controls.AddRange(new Control[] { layout, buttons });
+                dialog.Controls.Add(layout);
+                PickDialog.AddOkCancel(dialog);
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                     Choose(chosen.Items.Cast<object>().Select(i => i.ToString()).ToArray());
             }

@@ -40,17 +40,19 @@ namespace Regent.Report.Component
                 picked.ImportRow(row);
             if (picked.Rows.Count == 0)
                 picked = null;
-            EditText = picked == null ? "" : string.Join(",", picked.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            EditText = string.Join(",", PickedCodes());
         }
 
         protected override void OnButtonClick(System.EventArgs e)
         {
             base.OnButtonClick(e);
-            var current = picked == null ? new List<string>() : picked.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToList();
-            using (var dialog = new PickDialog(Caption, ModuleTable(), null, current, true))
+            using (var dialog = new PickDialog(Caption, ModuleTable(), null, PickedCodes().ToList(), true))
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                     Pick(dialog.Picked);
         }
+
+        private IEnumerable<string> PickedCodes() =>
+            picked == null ? Enumerable.Empty<string>() : picked.Rows.Cast<DataRow>().Select(r => r[0].ToString());
 
         private DataTable ModuleTable() => Torvoza.Eip.BusinessControlComm.SelectList(Module);
     }
