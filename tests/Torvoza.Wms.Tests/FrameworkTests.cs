@@ -64,6 +64,11 @@ namespace Torvoza.Wms.Tests
             Assert.Equal(new[] { "数量", "货号" }, again.DataTable2.Rows.Cast<DataRow>().Select(r => r["ID"]));
             Assert.Empty(again.DataTable1.Select("ID = '数量'"));
 
+            // A form that loads the saved choice through the export-item DataSet opens with it too.
+            Find<PopupEditE>(Open<RptWMS_ShelfUsableStock>(), "popupEditE1").Choose("品牌", "货品名称");
+            var usable = Find<PopupEditE>(Open<RptWMS_ShelfUsableStock>(), "popupEditE1");
+            Assert.Equal(new[] { "品牌", "货品名称" }, usable.DataTable2.Rows.Cast<DataRow>().Select(r => r["ID"]));
+
             ReportHelper.Operator = "u2";
             Assert.Empty(Find<PopupEditE>(Open<RptWMS_ShelfStock>(), "popupEditE1").DataTable2.Rows);
         }

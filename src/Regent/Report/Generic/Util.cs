@@ -22,14 +22,18 @@ namespace Regent.Report.Generic
     {
         /// <summary>
         /// The module's export items: Tables[0] the available output columns (the forms add their
-        /// own), Tables[1] with withSaved the ones the operator saved. withHidden is not used here.
+        /// own), Tables[1] with withSaved the IDs the operator saved. withHidden is not used here.
         /// </summary>
         public static DataSet GetExportItemDataSet(string module, bool withHidden, bool withSaved)
         {
             var ds = new DataSet(module);
             ds.Tables.Add(Torvoza.Wms.ConditionGeneric.CreateOutItemTable());
             if (withSaved)
-                ds.Tables.Add(Torvoza.Fgs.Agent.Report.GetSavedOutItem(Define.ReportHelper.Operator, module));
+            {
+                var saved = Torvoza.Fgs.Agent.Report.GetSavedOutItem(Define.ReportHelper.Operator, module);
+                saved.Columns["Caption"].ColumnName = "ID";   // a saved caption is its output column's ID
+                ds.Tables.Add(saved);
+            }
             return ds;
         }
     }
