@@ -21,6 +21,9 @@ namespace Torvoza.Wms
                 return args.Length == 0 ? 0 : 1;
             }
             Application.EnableVisualStyles();
+            // As the host did: an exception that escapes a form's event handler is shown and the form stays open.
+            Application.ThreadException += (s, e) =>
+                XtraMessageBox.Show(e.Exception.Message, Regent.Report.Define.ReportHelper.Generic_Tip, MessageBoxButtons.OK, MessageBoxIcon.Error);
             Application.Run((Form)Activator.CreateInstance(modules[args[0]]));
             return 0;
         }
