@@ -31,9 +31,20 @@ namespace RegentControls
 
         public List<string> AlwaysHidenColumns { get; } = new List<string>();
 
-        /// <summary>Size captions: SizeClass, FieldName (S1..Sn), Size.</summary>
-        public DataTable SizeTable { get; set; }
+        private DataTable sizeTable;
 
+        /// <summary>Size captions: SizeClass, FieldName (S1..Sn), Size.</summary>
+        public DataTable SizeTable
+        {
+            get { return sizeTable; }
+            set
+            {
+                sizeTable = value;
+                CaptionSizes();
+            }
+        }
+
+        /// <summary>The column of each row's size class; it drives the size captions and is never shown.</summary>
         public string SizeClassFieldName { get; set; } = "__SizeClass__";
 
         public new DataTable DataSource
@@ -48,7 +59,7 @@ namespace RegentControls
 
         protected override void OnColumnsPopulated()
         {
-            foreach (var column in GridView.Columns.Where(c => AlwaysHidenColumns.Contains(c.FieldName)))
+            foreach (var column in GridView.Columns.Where(c => c.FieldName == SizeClassFieldName || AlwaysHidenColumns.Contains(c.FieldName)))
                 column.Visible = false;
             BuildBands();
         }

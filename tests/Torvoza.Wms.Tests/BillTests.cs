@@ -93,7 +93,11 @@ namespace Torvoza.Wms.Tests
             var across = Query(form);
             var shoes = across.Select("货品 = 'G01'").Single();
             Assert.Equal("皮鞋:A:4:1:5", string.Join(":", shoes["货品名称"], shoes["__SizeClass__"], shoes["S1"], shoes["S2"], shoes["数量"]));
-            Assert.NotNull(Panel(form).GridControl.SizeTable);
+            // The form sets SizeTable after DataSource: the first query captions the sizes, and the size class stays hidden.
+            var view = Panel(form).GridControl.GridView;
+            Assert.Equal("G01", view.GetFocusedRowCellValue("货品"));
+            Assert.Equal(new[] { "36", "37", "38" }, Enumerable.Range(1, 3).Select(i => view.Bands[0].Children[i].Caption));
+            Assert.False(view.Columns["__SizeClass__"].Visible);
 
             Find<RadioGroup>(form, "rdoStatus").SelectedIndex = 2;
             Assert.Equal("G02", Query(form).Rows.Cast<DataRow>().Single()["货品"]);
