@@ -28,15 +28,27 @@ namespace DevExpress.XtraEditors
 
     public class LabelControl : Label
     {
+        private LabelAutoSizeMode autoSizeMode;
+
         public LabelControl()
         {
+            AutoSizeMode = LabelAutoSizeMode.Horizontal;
             Appearance.TextOptions.Changed += (s, e) =>
                 TextAlign = Appearance.TextOptions.HAlignment == HorzAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft;
         }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
 
-        public LabelAutoSizeMode AutoSizeMode { get; set; }
+        /// <summary>A label sizes itself to its text unless this says otherwise: None and Vertical keep its width.</summary>
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get { return autoSizeMode; }
+            set
+            {
+                autoSizeMode = value;
+                AutoSize = value == LabelAutoSizeMode.Horizontal;
+            }
+        }
     }
 
     /// <summary>A text box whose Properties.ReadOnly makes it read-only.</summary>
@@ -131,12 +143,13 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A drop-down of check items; Text lists the checked ones, separated by ", ".</summary>
-    public class CheckedComboBoxEdit : TextBox
+    /// <summary>A drop-down of check items; Text, which the box shows, lists the checked ones, separated by ", ".</summary>
+    public class CheckedComboBoxEdit : Label
     {
         public CheckedComboBoxEdit()
         {
-            ReadOnly = true;
+            BorderStyle = BorderStyle.Fixed3D;
+            BackColor = SystemColors.Window;
             Click += (s, e) => ShowPopup();
         }
 
@@ -163,7 +176,7 @@ namespace DevExpress.XtraEditors
                 form.ShowDialog(this);
                 for (int i = 0; i < Properties.Items.Count; i++)
                     Properties.Items[i].CheckState = list.GetItemChecked(i) ? CheckState.Checked : CheckState.Unchecked;
-                base.Text = Text;
+                Invalidate();
             }
         }
     }
