@@ -62,7 +62,7 @@ namespace DevExpress.XtraEditors
         public RepositoryItem Properties { get; } = new RepositoryItem();
     }
 
-    /// <summary>A text edit with a button at its right end that raises ButtonClick.</summary>
+    /// <summary>A text edit with a button at its right end; a click on it calls OnButtonClick.</summary>
     public class ButtonEdit : TextEdit
     {
         private readonly Button button = new Button { Text = "...", Dock = DockStyle.Right, Width = 22, Cursor = Cursors.Default };
@@ -74,12 +74,7 @@ namespace DevExpress.XtraEditors
             Properties.Changed += (s, e) => ReadOnly = Properties.ReadOnly || Properties.TextEditStyle != TextEditStyles.Standard;
         }
 
-        public event EventHandler ButtonClick;
-
-        /// <summary>Presses the button, as a click on it does.</summary>
-        public void PerformClick() => OnButtonClick(EventArgs.Empty);
-
-        protected virtual void OnButtonClick(EventArgs e) => ButtonClick?.Invoke(this, e);
+        protected virtual void OnButtonClick(EventArgs e) { }
     }
 
     public class CheckEdit : CheckBox

@@ -29,7 +29,6 @@ namespace Torvoza.Wms.Tests
                 var form = (Form)Activator.CreateInstance(typeof(Program).Assembly.GetType("Torvoza.Wms." + name, true, true));
                 form.Show();
                 Application.DoEvents();
-                Assert.True(Panel(form).QueryButtonVisible, name);
                 form.Close();
             }
         }

@@ -26,8 +26,8 @@ namespace Torvoza.Fgs.Agent
         /// <summary>Named values that are lists separated by ",".</summary>
         public HashSet<string> ListFilters = new HashSet<string>();
 
-        /// <summary>Columns always returned, before the chosen ones: (caption, SQL, group by it).</summary>
-        public List<Tuple<string, string, bool>> Fixed = new List<Tuple<string, string, bool>>();
+        /// <summary>Columns always returned, before the chosen ones, and grouped by: (caption, SQL).</summary>
+        public List<Tuple<string, string>> Fixed = new List<Tuple<string, string>>();
 
         /// <summary>Aggregates always returned after the chosen ones and the sizes: (caption, SQL).</summary>
         public List<Tuple<string, string>> Measures = new List<Tuple<string, string>>();
@@ -47,9 +47,9 @@ namespace Torvoza.Fgs.Agent
         /// <summary>The result carries the SizeClass table even without sizes across.</summary>
         public bool WithSizeClass;
 
-        public ReportModule Column(string caption, string sql, bool group = true)
+        public ReportModule Column(string caption, string sql)
         {
-            Fixed.Add(Tuple.Create(caption, sql, group));
+            Fixed.Add(Tuple.Create(caption, sql));
             return this;
         }
 
@@ -97,7 +97,7 @@ namespace Torvoza.Fgs.Agent
                     groupBy.Add(sql);
             };
 
-            module.Fixed.ForEach(c => add(c.Item1, c.Item2, c.Item3));
+            module.Fixed.ForEach(c => add(c.Item1, c.Item2, true));
             bool sizes = module.AlwaysAcross || module.AlwaysSized;
             if (conditions.Tables.Contains("OutItem"))
             {

@@ -225,9 +225,9 @@ namespace Torvoza.Fgs.Agent
         {
             // (function, warehouse, goods, colour, length, size slot): the boxes the cell counts.
             { "RptWMS_ShelfIntegrateStock", a => Torvoza.Wms.Agent.WMS_Boxes.Find(BoxStatuses[a[0]], a[1], a[2], a[3], a[4], a[5]) },
-            // (warehouse, goods, colour, length, size, shelf): the open shelf-down advice lines that occupy the stock.
             // (advice, source, "0" sizes across or "1" down): the lines of the advice from that source.
             { "RptWMS_DeliveryAdviceTrack", a => DeliveryDetail(a[0], a[1], a[2]) },
+            // (warehouse, goods, colour, length, size, shelf): the open shelf-down advice lines that occupy the stock.
             { "RptWMS_ShelfUsableStock", a => DataAccess.Query(
                 "SELECT d.ShelfDownAdviceID AS 下架建议单号, d.Manual_ID AS 手工单号, d.ShelfDownAdviceDate AS 日期, dg.ShelfID AS 货架号, " +
                 "dg.Goods_No AS 货号, dg.ColorID AS 颜色, dg.Long AS 内长, dg.Size AS 尺码, dg.Quantity AS 建议数, dg.DoneQuantity AS 完成数, " +
