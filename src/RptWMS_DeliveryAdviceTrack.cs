@@ -340,6 +340,7 @@ namespace Torvoza.Wms
                 // all three types, so an empty choice means all types, not none.
                 foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in this.billType.Properties.Items)
                     item.CheckState = CheckState.Checked;
+                this.billType.RefreshEditValue();
                 ConditionGeneric.AppendOtherFilterTable(dsResult, "BillType", this.billType.Text);
             }
             else ConditionGeneric.AppendOtherFilterTable(dsResult, "BillType", this.billType.Text);

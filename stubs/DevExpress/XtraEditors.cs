@@ -150,14 +150,19 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemCheckedComboBoxEdit Properties { get; } = new RepositoryItemCheckedComboBoxEdit(); 
 
+        private string editValue = "";
+
+        /// <summary>The ticked items as the popup or RefreshEditValue last left them, not as Items holds them now.</summary>
         public override string Text
         {
-            get
-            {
-                var items = Properties == null ? new List<CheckedListBoxItem>() : Properties.Items.Where(i => i.CheckState == CheckState.Checked);
-                return string.Join(", ", items.Select(i => Convert.ToString(i.Value)));
-            }
+            get { return editValue; }
             set { }
+        }
+
+        public void RefreshEditValue()
+        {
+            editValue = string.Join(", ", Properties.Items.Where(i => i.CheckState == CheckState.Checked).Select(i => Convert.ToString(i.Value)));
+            Invalidate();
         }
 
         private void ShowPopup()
@@ -171,7 +176,7 @@ namespace DevExpress.XtraEditors
                 form.ShowDialog(this);
                 for (int i = 0; i < Properties.Items.Count; i++)
                     Properties.Items[i].CheckState = list.GetItemChecked(i) ? CheckState.Checked : CheckState.Unchecked;
-                Invalidate();
+                RefreshEditValue();
             }
         }
     }

@@ -39,6 +39,7 @@ namespace Torvoza.Wms.Tests
             Find<PopupEditE>(form, "popupEditE1").Choose("吊牌金额");
             var data = Query(form);
             Assert.Equal(new[] { "A1", "A2", "A3" }, Ids(data, "发货计划"));
+            Assert.Equal("配货单, 调出通知单, 采购退货通知单", Find<CheckedComboBoxEdit>(form, "billType").Text);
             var a1 = data.Select("发货计划 = 'A1'").Single();
             Assert.Equal("8:7:7:4:5:3:800", string.Join(":", a1["计划数$合计"], a1["装箱数$合计"], a1["发货数$合计"], a1["收货数$合计"], a1["计划数$S1"], a1["计划数$S2"], a1["吊牌金额"]));
 
@@ -62,8 +63,10 @@ namespace Torvoza.Wms.Tests
             Find<PopupEditE>(form, "popupEditE1").Choose("吊牌金额");
             var billType = Find<CheckedComboBoxEdit>(form, "billType");
             billType.Properties.Items.Single(i => (string)i.Value == "调出通知单").CheckState = System.Windows.Forms.CheckState.Checked;
+            billType.RefreshEditValue();
             Assert.Equal(new[] { "A2" }, Ids(Query(form), "发货计划"));
             billType.Properties.Items.ForEach(i => i.CheckState = System.Windows.Forms.CheckState.Unchecked);
+            billType.RefreshEditValue();
 
             Find<ButtonEditMultiSelect>(form, "bmsSupply").SelectProperties.Select("SP1");
             Assert.Equal(new[] { "A3" }, Ids(Query(form), "发货计划"));
