@@ -232,6 +232,8 @@ namespace Torvoza.Wms
 
         private void GridView_DoubleClick(object sender, EventArgs e)
         {
+            // With no row focused (before a query, or on an empty result) there is nothing to open.
+            if (queryPanel1.GridControl.GridView.FocusedRowHandle < 0) return;
             string goodsNo = GenericObject.ConvertToString(queryPanel1.GridControl.GridView.GetFocusedRowCellValue("货号"));
             string colorId = GenericObject.ConvertToString(queryPanel1.GridControl.GridView.GetFocusedRowCellValue("颜色编号"));
 

@@ -134,9 +134,9 @@ namespace Torvoza.Wms
         {
             DataTable dtSize = null;
             GridView gridView = queryPanel1.GridControl.GridView;
-            // dsResult stays null until the first query runs, so double-clicking before that does
-            // nothing.
-            if (gridView == null || dsResult == null) return;
+            // dsResult stays null until the first query runs, and no row is focused on an empty
+            // result, so double-clicking then does nothing.
+            if (gridView == null || dsResult == null || gridView.FocusedRowHandle < 0) return;
             // When the result has a SizeClass table, the detail is asked for the size layout too
             // and shown with the same size table. Otherwise dtSize stays null.
             bool isContains = dsResult.Tables.Contains("SizeClass");

@@ -194,6 +194,8 @@ namespace Torvoza.Wms
 
         private void GridView_DoubleClick(object sender, EventArgs e)
         {
+            // With no row focused (before a query, or on an empty result) there is nothing to open.
+            if (queryPanel1.GridControl.GridView.FocusedRowHandle < 0) return;
             string warehouseSid = queryPanel1.GridControl.GridView.GetFocusedRowCellValue("仓库编号").ConvertToString();
             string goodsSid = queryPanel1.GridControl.GridView.GetFocusedRowCellValue("货号").ConvertToString();
             string colorSid = queryPanel1.GridControl.GridView.GetFocusedRowCellValue("颜色编号").ConvertToString();

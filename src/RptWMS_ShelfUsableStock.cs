@@ -61,7 +61,7 @@ namespace Torvoza.Wms
         {
             DevExpress.XtraGrid.Views.Grid.GridView view = queryPanel1.GridControl.GridView;
 
-            if (view == null)
+            if (view == null || view.FocusedRowHandle < 0)
             {
                 return;
             }

@@ -84,16 +84,18 @@ namespace Torvoza.Wms.Tests
 
         /// <summary>
         /// Focuses the grid cell of the first row whose column "keyField" holds "key" and the
-        /// column "field", double-clicks it and returns the rows of the DetailForm it opens
-        /// (which is closed), or null when none opens.
+        /// column "field" (nothing with no keyField), double-clicks it and returns the rows of
+        /// the DetailForm it opens (which is closed), or null when none opens.
         /// </summary>
-        protected static DataTable DoubleClick(Form form, string keyField, string key, string field)
+        protected static DataTable DoubleClick(Form form, string keyField = null, string key = null, string field = null)
         {
             var grid = Panel(form).GridControl;
             var view = grid.GridView;
-            int row = Enumerable.Range(0, grid.DataSource.Rows.Count).First(i => view.GetRowCellValue(i, keyField).ToString() == key);
-            view.FocusedColumn = view.Columns[field];
-            view.FocusedRowHandle = row;
+            if (keyField != null)
+            {
+                view.FocusedColumn = view.Columns[field];
+                view.FocusedRowHandle = Enumerable.Range(0, grid.DataSource.Rows.Count).First(i => view.GetRowCellValue(i, keyField).ToString() == key);
+            }
             DataTable detail = null;
             using (var timer = new Timer { Interval = 100 })
             {

@@ -67,6 +67,7 @@ namespace Torvoza.Wms.Tests
         public void ShelfStockReportPutsSizesAcrossAndOpensTheBoxes()
         {
             var form = Open<RptShelfStockReport>();
+            Assert.Null(DoubleClick(form));
             var data = Query(form);
             var shoes = Rows(data, "货号 = 'G01'").Single();
             Assert.Equal(new object[] { 7L, 3L, 1L, 1L }, new[] { shoes["S1"], shoes["S2"], shoes["箱库存"], shoes["未上架"] });
@@ -86,6 +87,7 @@ namespace Torvoza.Wms.Tests
         public void IntegrateStockMeasuresAndTheirBoxes()
         {
             var form = Open<RptWMS_ShelfIntegrateStock>();
+            Assert.Null(DoubleClick(form));
             Find<ButtonEditMultiSelect>(form, "bmsWarehouse").SelectProperties.Select("W01");
             var data = Query(form);
             var row = Rows(data, "货号 = 'G01' AND 尺码 = '36'").Single();
@@ -103,6 +105,7 @@ namespace Torvoza.Wms.Tests
         public void UsableStockNeedsAWarehouseAndOpensWhatOccupiesTheShelf()
         {
             var form = Open<RptWMS_ShelfUsableStock>();
+            Assert.Null(DoubleClick(form));
             Query(form);
             Assert.Equal("请选择仓库!", Message);
 

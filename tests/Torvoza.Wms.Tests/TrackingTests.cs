@@ -75,6 +75,7 @@ namespace Torvoza.Wms.Tests
             Assert.Equal(new[] { "A1" }, Ids(Query(form), "发货计划"));
             Find<TextEdit>(form, "txtDeliveryAdviceID").Text = "A9";
             Assert.Empty(Query(form).Rows);
+            Assert.Null(DoubleClick(form));
         }
 
         [Fact]
