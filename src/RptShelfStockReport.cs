@@ -276,6 +276,7 @@ namespace Torvoza.Wms
                     , new string[] { "箱号", "货架内部编号","货架编号", "货架名称", "货号", "货品名称", "颜色编号", "颜色说明", "总计", "内长" });
                 df.dgDetail.GridView.BestFitColumns();
                 df.ShowDialog();
+                df.Dispose();
             }
 
             else if (queryPanel1.GridControl.GridView.FocusedColumn.FieldName.Contains("未上架"))
@@ -294,6 +295,7 @@ namespace Torvoza.Wms
                 (df.dgDetail.GridView as BandedGridView).Columns["ShelfNo"].Visible = false;
                 df.dgDetail.GridView.BestFitColumns();
                 df.ShowDialog(); 
+                df.Dispose();
 
             }
            

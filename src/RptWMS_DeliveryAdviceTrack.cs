@@ -153,24 +153,28 @@ namespace Torvoza.Wms
                 DataTable dtDetail = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, id, "WMS_DeliveryAdvice", isContains);
                 DetailForm frmDetail = new DetailForm(dtDetail, dtSize);
                 frmDetail.ShowDialog();
+                frmDetail.Dispose();
             }
             else if (FieldName.StartsWith("装箱数$"))
             {
                 DataTable dtDetail = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, id, "Boxes", isContains);
                 DetailForm frmDetail = new DetailForm(dtDetail, dtSize);
                 frmDetail.ShowDialog();
+                frmDetail.Dispose();
             }
             else if (FieldName.StartsWith("发货数$"))
             {
                 DataTable dtDetail = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, id, "Delivery", isContains);
                 DetailForm frmDetail = new DetailForm(dtDetail, dtSize);
                 frmDetail.ShowDialog();
+                frmDetail.Dispose();
             }
             else if (FieldName.StartsWith("收货数$"))
             {
                 DataTable dtDetail = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, id, "ShopTin", isContains);
                 DetailForm frmDetail = new DetailForm(dtDetail, dtSize);
                 frmDetail.ShowDialog();
+                frmDetail.Dispose();
             }
         } 
         #endregion

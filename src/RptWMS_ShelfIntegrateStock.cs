@@ -236,6 +236,7 @@ namespace Torvoza.Wms
                 DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, functionName, warehouseSid, goodsSid, colorSid, innerL, goodsSizeField);
                 DetailForm from = new DetailForm(dt, sizeClassDtbl);
                 from.ShowDialog();
+                from.Dispose();
             }
         }
 		#endregion

@@ -88,6 +88,7 @@ namespace Torvoza.Wms
             DetailForm fm = new DetailForm(dtNext, null);
 
             fm.ShowDialog();
+            fm.Dispose();
         }
 
         private void queryPanel1_QueryClick(object sender, EventArgs e)
